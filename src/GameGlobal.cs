@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class GameGlobal : MonoBehaviour {
+	public static int wang=0;
+	public static int chongqian;
+	private float x;
+	private static GameGlobal _instance;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	/// <summary>
+	/// Null until some GameGlobal has run Awake.
+	/// </summary>
+	public static GameGlobal Instance()
+	{
+		return _instance;
+	}
+	
+	void Awake()    
+	{
+		// A second copy only logs an error; the newer one still replaces the reference.
+		if (_instance != null)
+		{
+			Debug.LogError("This should be attached to a single global GameObject!");
+		}
+		
+		// Set singleton/global reference to this gameobject
+		_instance = this;
+		
+		Debug.Log("GameGlobal instantiated.");
+	}
+	
+	// Update is called once per frame
+	void Update(){
+		
+		 {
+			
+			// x stays 0, so once the game has run over one second both counters reset every frame.
+			if(Time.realtimeSinceStartup>x+1f){
+				wang=0;
+				chongqian=0;
+			}
+
+		}
+	}
+}
