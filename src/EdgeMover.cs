@@ -59,6 +59,6 @@ public class EdgeMover : MonoBehaviour {
 	void OnDestroy(){
 		// Every destruction counts a gem, including one caused by unloading the scene.
 		GameProgress.Gems ++;
-		EffectState.bz = 1;
+		EffectState.CoinState = 1;
 	}
 }

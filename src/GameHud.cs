@@ -1264,7 +1264,7 @@ public class GameHud : MonoBehaviour {
 				sound.GetComponent<audio00>().click.Play();
 				Time.timeScale = 1f;
 				PHBwindow = false;Help009.window =0;
-			if(ExitPrompt.close==1){ExitPrompt.close =0;}
+			if(quit.close==1){quit.close =0;}
 			if(quit02.close==1){quit02.close =0;}
 			}
 		if(GUI.Button(new Rect(Screen.width/13f,Screen.height - Screen.width/5.9f,Screen.width/2.5f,Screen.width/6.5f),string.Empty,GUI.skin.GetStyle("shangchuan")))
@@ -1333,7 +1333,7 @@ public class GameHud : MonoBehaviour {
 			capture = false;
 			Time.timeScale = 1f;Help009.window =0;
 			imgTexture = null;
-			ExitPrompt.ExitFlag = 1;
+			quit.ExitFlag = 1;
 			quit02.quitWindowRequest = 1;
 		}
 	}

@@ -147,7 +147,7 @@ public class GridMover : MonoBehaviour
 		}
 		if (otherObject.tag == "bd" && burnStage == 0) {
 			Barricade xx = (Barricade)otherObject.gameObject.GetComponent ("Barricade");
-			if (xx.state == Barricade.State.jump) {
+			if (xx.state == Barricade.State.open) {
 				xx.Destroy ();
 				burnStage = 1;
 			}
@@ -180,14 +180,14 @@ public class GridMover : MonoBehaviour
 		}	
 		if (otherObject.tag == "jiazi") {
 			BearTrap jia = (BearTrap)otherObject.gameObject.GetComponent ("BearTrap");
-			if (jia.state == BearTrap.State.close) {
+			if (jia.state == BearTrap.State.open) {
 				StartCoroutine (Destory ());
 				jia.closeJiazi ();
 			}
 		}	
 		if (otherObject.tag == "jiazilevel") {
 			Jiazilevel jia = (Jiazilevel)otherObject.gameObject.GetComponent ("Jiazilevel");
-			if (jia.state == Jiazilevel.State.close) {
+			if (jia.state == Jiazilevel.State.open) {
 				StartCoroutine (Destory ());
 				jia.closeJiazi ();
 			}
@@ -207,11 +207,11 @@ public class GridMover : MonoBehaviour
 
 
 
-		// Mating begins only while fewer than 85 rodents are counted and shuamt.shu is 0, which
+		// Mating begins only while fewer than 85 rodents are counted and shuamt.ShuCount is 0, which
 		// caps how large the population can grow.
-		if (otherObject.tag =="mushu" && shuamt.amount <85   && shuamt.shu ==0) {
+		if (otherObject.tag =="mushu" && shuamt.amount <85   && shuamt.ShuCount ==0) {
 			mushu mushu =(mushu) otherObject.gameObject.GetComponent("mushu");
-			if(mushu.state ==mushu.State.close){
+			if(mushu.state ==mushu.State.Normal){
 				qinqin.Play ();
 				state =State.Mating;
 		  	 	// jiaopei slows by 10 and later restores it; the state returns to walk afterwards

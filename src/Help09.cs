@@ -40,7 +40,7 @@ public class Help09: MonoBehaviour {
 	
 	void Update(){
 		
-		if(UIxinshou09.jxsamt > 0){
+		if(UIxinshou09.PendingCardCount > 0){
 			if(posy2 > Screen.height/4f){
 				posy2 += -20;
 			}
@@ -73,7 +73,7 @@ public class Help09: MonoBehaviour {
 	
 	void OnGUI () {
 		GUI.skin = customSkin;
-		if(help == 1 && UIxinshou09.jxsamt >0 && quit==0){
+		if(help == 1 && UIxinshou09.PendingCardCount >0 && quit==0){
 			GUI.Window(0,new Rect(0,posy2,Screen.width,scaley2),dojxswindow,string.Empty);
 		}
 	}

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class PauseState : MonoBehaviour {
 	public static int Flag = 0;
+	public static int st { get { return Flag; } set { Flag = value; } }
 	// Use this for initialization
 
 	void Start () {

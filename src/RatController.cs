@@ -138,7 +138,7 @@ public class RatController : MonoBehaviour {
 			// becomes a source for the others.
 			Barricade barricade=(Barricade)collision.gameObject.GetComponent("Barricade");
 			
-			if(barricade.state==AniFly.State.waiting)
+			if(barricade.state==Barricade.State.open)
 			{
 				barricade.Destroy();
 				damageStage=1;
@@ -332,7 +332,7 @@ public class RatController : MonoBehaviour {
 		if (otherObject.tag == "jiazi")
 		{
 			BearTrap trap=(BearTrap)otherObject.gameObject.GetComponent("BearTrap");
-			if(trap.state==BearTrap.State.waiting)
+			if(trap.state==BearTrap.State.open)
 			{
 				
 				StartCoroutine(Destory());
@@ -346,7 +346,7 @@ public class RatController : MonoBehaviour {
 		if (otherObject.tag == "jiazilevel")
 		{
 			Jiazilevel levelTrap=(Jiazilevel)otherObject.gameObject.GetComponent("Jiazilevel");
-			if(levelTrap.state==Jiazilevel.State.waiting)
+			if(levelTrap.state==Jiazilevel.State.open)
 			{
 				
 				StartCoroutine(Destory());

@@ -210,7 +210,7 @@ public class ShuVariantA : MonoBehaviour {
 			if(shuamt.amount<85)
 			{
 			mushu01 ms00=(mushu01)otherObject.gameObject.GetComponent("mushu01");
-			if(ms00.state==mushu01.State.walk)
+			if(ms00.state==mushu01.State.Normal)
 			{
 			qinqin.Play();
 			state=State.Paired;

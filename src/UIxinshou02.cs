@@ -6,7 +6,7 @@ public class UIxinshou02 : MonoBehaviour
 {
 		public TutorialBearTrap ClipPrefab;
 		public shikuai01 BlockPrefab;
-		public GooseItem GoosePrefab;
+		public eee01 GoosePrefab;
 		public jiansu1 SlowPrefab;
 		public GameObject MissEffect;
 		public Texture closeButton;
@@ -330,7 +330,7 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 				screenPoint.z =0f;
 				RaycastHit hit;
 					if (Physics.Raycast(screenPoint, Vector3.forward, out hit, 2f)) {
-						GooseItem ee1 = Instantiate (GoosePrefab) as GooseItem;
+						eee01 ee1 = Instantiate (GoosePrefab) as eee01;
 						ee1.transform.position = new Vector3(hit.transform.position.x,hit.transform.position.y,-3);
 						hit.transform.position=new Vector3(ee1.transform.position.x,ee1.transform.position.y,10);
 						GoosePlacing = false;
@@ -350,7 +350,7 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 				screenPoint.z =0f;
 				RaycastHit hit;
 					if (Physics.Raycast(screenPoint, Vector3.forward, out hit, 2f)) {
-						GooseItem ee1 = Instantiate (GoosePrefab) as GooseItem;
+						eee01 ee1 = Instantiate (GoosePrefab) as eee01;
 						ee1.transform.position = new Vector3(hit.transform.position.x,hit.transform.position.y,-3);
 						hit.transform.position=new Vector3(ee1.transform.position.x,ee1.transform.position.y,10);
 						GoosePlacing = false;

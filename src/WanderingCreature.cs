@@ -155,7 +155,7 @@ public class WanderingCreature : MonoBehaviour {
 			TutorialBearTrap jz01 = (TutorialBearTrap)otherObject.gameObject.GetComponent("TutorialBearTrap");
 			// The trap only acts while open, and it is closed right away so one trap catches one
 			// creature; death follows 0.3 seconds later.
-			if(jz01.state == TutorialBearTrap.flag.kai){
+			if(jz01.state == TutorialBearTrap.State.open){
 				StartCoroutine(Destory());
 				jz01.closeJiazi();
 				
@@ -164,7 +164,7 @@ public class WanderingCreature : MonoBehaviour {
 		}
 		if(otherObject.tag== "jiazilevel"){
 			Jiazilevel jzl = (Jiazilevel)otherObject.gameObject.GetComponent("Jiazilevel");
-			if(jzl.state == Jiazilevel.Iflevel.open){
+			if(jzl.state == Jiazilevel.State.open){
 				StartCoroutine(Destory());
 				jzl.closeJiazi();
 				
@@ -398,7 +398,7 @@ public class WanderingCreature : MonoBehaviour {
 		if(currentP < 0.85){
 			ShuVariantA ssb = Instantiate(VariantAPrefab, xyz, transform.rotation) as ShuVariantA;
 			ssb.curDir = curDir;
-			ssb.BD = BurnTimer;
+			ssb.DamageTimer = BurnTimer;
 			ssb.DQlives = DQlives;
 		}else if(currentP < 1){
 			mushu01 mms = Instantiate(VariantBPrefab, xyz, transform.rotation) as mushu01;

@@ -242,7 +242,7 @@ public class mushu : MonoBehaviour {
 				}
 				// Mating needs the Normal state, so an enemy already in its Stunned/Active/Dazed
 				// cycle cannot begin another one; the same cap of 85 as spawning applies.
-				if(otherObject.tag == "shu" && state == State.Normal && shuamt.amount <85 && shuamt.shu == 0){
+				if(otherObject.tag == "shu" && state == State.Normal && shuamt.amount <85 && shuamt.ShuCount == 0){
 						StartCoroutine (jiaopei());
 				}   //交配
 				if(otherObject.tag == "jiazi"){

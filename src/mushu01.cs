@@ -215,7 +215,7 @@ public class mushu01 : MonoBehaviour
 		if (otherObject.tag == "jiazi01")
 		{
 			TutorialBearTrap jiazi = (TutorialBearTrap)otherObject.gameObject.GetComponent("TutorialBearTrap");
-			if (jiazi.state == TutorialBearTrap.State.close)
+			if (jiazi.state == TutorialBearTrap.State.open)
 			{
 				base.StartCoroutine(this.Destory());
 				jiazi.closeJiazi();
@@ -224,7 +224,7 @@ public class mushu01 : MonoBehaviour
 		if (otherObject.tag == "jiazilevel")
 		{
 			Jiazilevel jiazilevel = (Jiazilevel)otherObject.gameObject.GetComponent("Jiazilevel");
-			if (jiazilevel.state == Jiazilevel.State.close)
+			if (jiazilevel.state == Jiazilevel.State.open)
 			{
 				base.StartCoroutine(this.Destory());
 				jiazilevel.closeJiazi();

@@ -34,6 +34,6 @@ public class qpscard : MonoBehaviour {
 	
 	void OnDestroy(){
 		// The count also rises when the scene unloads, because OnDestroy runs then too.
-		UIxinshou011.qpsamt++;
+		UIxinshou011.cardCount++;
 	}
 }

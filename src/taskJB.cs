@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class taskJB : MonoBehaviour {
 	public static int Stage = 0;
+	public static int JB { get { return Stage; } set { Stage = value; } }
 	public static int lives;
 	public static int killamt;//节目任务中击杀士兵数量
 	public static int killboss ;
