@@ -33,8 +33,21 @@ public static class Scenes
 		["ShoeMonster.speedskill"] = new[] { typeof(speedskill) },
 	};
 
+	static Dictionary<System.Reflection.FieldInfo, object> statics;
+
+	/// <summary>Puts every static of the game back to its value at the program's start (a fresh start in one process).</summary>
+	static void ResetStatics()
+	{
+		var fields = typeof(GameHud).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
+			.SelectMany(t => t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly);
+		if (statics == null) statics = fields.ToDictionary(f => f, f => f.GetValue(null));
+		else foreach (var p in statics) p.Key.SetValue(null, p.Value);
+	}
+
 	public static void Install()
 	{
+		ResetStatics();
 		Engine.BuildScene = Build;
 		Engine.TagOf = t => Tags.TryGetValue(t, out var tag) ? tag : "Untagged";
 		Engine.ScriptsOf = key => Carried.TryGetValue(key, out var s) ? s : Type.EmptyTypes;
@@ -64,6 +77,16 @@ public static class Scenes
 				Make("startUI", typeof(startUI));
 				Make("startLS", typeof(startLS));
 				Make("GameStart", typeof(GameStart));
+				Camera();
+				break;
+			case 14:
+				Make("custom", typeof(custom));
+				Make("custom02", typeof(custom02));
+				Camera();
+				break;
+			case 15:
+				Make("customUI02", typeof(customUI02));
+				Make("custom", typeof(custom));
 				Camera();
 				break;
 			default:

@@ -30,8 +30,16 @@ public class custom : MonoBehaviour {
 
 	public static int t2;
 	
+	custom02 grid;
+	
 	// Use this for initialization
 	void Start () {
+		// The level select's star grid; scenes without it draw no level buttons.
+		GameObject stars=GameObject.Find("custom02");
+		if(stars!=null)
+		{
+			grid=stars.GetComponent<custom02>();
+		}
 	
 		
 		
@@ -88,8 +96,23 @@ public class custom : MonoBehaviour {
 			x11=PlayerPrefs.GetInt("x11");
 		}
 
-	// Progress1 and Progress12-16 are never loaded here; only x2-x11, t1 and t2 come from saved
-	// prefs.
+		// Levels 13-15 keep their unlocks under x13-x15, saved by the level before each.
+		if(PlayerPrefs.HasKey("x13"))
+		{
+			Progress13=PlayerPrefs.GetInt("x13");
+		}
+		
+		if(PlayerPrefs.HasKey("x14"))
+		{
+			Progress14=PlayerPrefs.GetInt("x14");
+		}
+		
+		if(PlayerPrefs.HasKey("x15"))
+		{
+			Progress15=PlayerPrefs.GetInt("x15");
+		}
+
+	// Progress1, Progress12 and Progress16 are never loaded here; no level saves them.
 	if(PlayerPrefs.HasKey("t1"))
 		{
 			t1=PlayerPrefs.GetInt("t1");
@@ -104,10 +127,23 @@ public class custom : MonoBehaviour {
 
 		}
 	
+	/// <summary>
+	/// One button per level on custom02's grid: four columns at Screen.width/4*k, rows posy01 to
+	/// posy04, above each level's stars. A locked level's button does nothing.
+	/// </summary>
 	void OnGUI () {
-	
-		
-	
-	
+		if(grid==null){
+			return;
+		}
+		// Level 1 is always open. No level saves an unlock for level 12, so it opens once level 11
+		// has a star.
+		int[] open={1,x2,x3,x4,x5,x6,x7,x8,x9,x10,x11,custom02.s11>0?1:0,Progress13,Progress14,Progress15};
+		float[] rows={grid.posy01,grid.posy02,grid.posy03,grid.posy04};
+		for(int i=0;i<open.Length;i++){
+			if(GUI.Button(new Rect(Screen.width/4f*(i%4+0.1f),rows[i/4]-Screen.height/8f,Screen.width/5f,Screen.height/9f),(i+1).ToString()) && open[i]>0){
+				// Levels 1-11 are scenes 1-11; levels 12-15 are scenes 16-19.
+				Application.LoadLevel(i<11 ? i+1 : i+5);
+			}
+		}
 	}
 }

@@ -55,6 +55,18 @@ public class custom02 : MonoBehaviour {
 		if (PlayerPrefs.HasKey("s11")) {
 			s11=PlayerPrefs.GetInt("s11");
 		}
+		if (PlayerPrefs.HasKey("s12")) {
+			Stars12=PlayerPrefs.GetInt("s12");
+		}
+		if (PlayerPrefs.HasKey("s13")) {
+			Stars13=PlayerPrefs.GetInt("s13");
+		}
+		if (PlayerPrefs.HasKey("s14")) {
+			Stars14=PlayerPrefs.GetInt("s14");
+		}
+		if (PlayerPrefs.HasKey("s15")) {
+			Stars15=PlayerPrefs.GetInt("s15");
+		}
 	}
 	
 	// Update is called once per frame
