@@ -31,6 +31,9 @@ public static class Host
 
 	static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
+	/// <summary>An input's frame, then one more so that what it opened is drawn for the next command.</summary>
+	static void Input1() => Frames(2);
+
 	/// <summary>Runs one command of the input script.</summary>
 	public static void Run(string line)
 	{
@@ -45,10 +48,10 @@ public static class Host
 			case "click":
 				Input.Click(F(a[0]), Screen.height - F(a[1]), a.Length > 2 ? int.Parse(a[2]) : 0);
 				GUI.Click(F(a[0]), F(a[1]));
-				Frames(1);
+				Input1();
 				break;
 			case "press":
-				if (GUI.Press(a[0], a.Length > 1 ? int.Parse(a[1]) : 1)) Frames(1);
+				if (GUI.Press(a[0], a.Length > 1 ? int.Parse(a[1]) : 1)) Input1();
 				else Engine.Log("host", $"no button '{a[0]}' was drawn in the last frame");
 				break;
 			case "tap":
@@ -57,15 +60,15 @@ public static class Host
 				var p = Camera.main.WorldToScreenPoint(target.transform.position);
 				Input.Click(p.x, p.y, 0);
 				GUI.Click(p.x, Screen.height - p.y);
-				Frames(1);
+				Input1();
 				break;
 			case "touch":
 				Input.BeginTouch(F(a[0]), Screen.height - F(a[1]));
-				Frames(1);
+				Input1();
 				break;
-			case "key": Input.Press(Enum.Parse<KeyCode>(a[0], true)); Frames(1); break;
-			case "type": GUI.Type(rest); Frames(1); break;
-			case "scene": Application.LoadLevel(int.Parse(a[0])); Frames(1); break;
+			case "key": Input.Press(Enum.Parse<KeyCode>(a[0], true)); Input1(); break;
+			case "type": GUI.Type(rest); Input1(); break;
+			case "scene": Application.LoadLevel(int.Parse(a[0])); Input1(); break;
 			case "show": Show(); break;
 			case "quit": Engine.Quit = true; break;
 			default: Engine.Log("host", "unknown command: " + line); break;
