@@ -83,7 +83,7 @@ public static class Host
 		foreach (var e in GUI.LastFrame.Where(e => e.Kind != "texture")) Print("  " + e);
 		Print("  objects:");
 		var cam = Camera.main;
-		foreach (var o in Engine.Objects.Where(o => o.active))
+		foreach (var o in Engine.Objects.Where(o => o.active && o.transform.parent == null))
 		{
 			var scripts = string.Join(",", o.components.OfType<MonoBehaviour>().Select(c => c.GetType().Name));
 			var p = cam == null ? Vector3.zero : cam.WorldToScreenPoint(o.transform.position);

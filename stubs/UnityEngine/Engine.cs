@@ -28,10 +28,10 @@ namespace UnityEngine
 		public static readonly List<Exception> Errors = new List<Exception>();
 		/// <summary>The host's build settings: builds the objects of a scene index.</summary>
 		public static Action<int> BuildScene;
-		/// <summary>The host's tag table: the tag of a prefab carrying a game script.</summary>
-		public static Func<Type, string> TagOf = t => "Untagged";
-		/// <summary>The host's prefab table: extra scripts a GameObject field's prefab carries ("Class.field").</summary>
-		public static Func<string, Type[]> ScriptsOf = key => Type.EmptyTypes;
+		/// <summary>The host's prefab table: the prefab a GameObject or script field ("Class.field") holds.</summary>
+		public static Func<string, Type, GameObject> PrefabFor = (key, type) => null;
+		/// <summary>The host's placement of a Transform field's child ("Class.field"), relative to its parent.</summary>
+		public static Func<string, Vector3> ChildAt = key => Vector3.zero;
 		/// <summary>The host's last touch on every made scene object or prefab (colliders and the like).</summary>
 		public static Action<GameObject> Dress = go => { };
 		public static bool Quit;
@@ -110,20 +110,18 @@ namespace UnityEngine
 			if (go.GetComponent<Renderer>() == null) go.Attach(new Renderer());
 			if (go.GetComponent<Animation>() == null) go.Attach(new Animation());
 			Dress(go);
-			// A box is a trigger where its scripts listen for triggers (Unity's scene data is missing).
-			if (go.collider != null)
-				go.collider.isTrigger = go.components.OfType<MonoBehaviour>().Any(m => m.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(x => x.Name.StartsWith("OnTrigger")));
 			foreach (var mb in go.components.OfType<MonoBehaviour>().ToList())
 				foreach (var f in SerializedFields(mb.GetType()))
 				{
 					if (f.GetValue(mb) != null) continue;
-					var v = FieldValue(go, mb.GetType().Name + "." + f.Name, f.Name, f.FieldType);
+					var v = FieldValue(go, mb.GetType().Name + "." + f.Name, f.FieldType);
 					if (v != null) f.SetValue(mb, v);
 				}
 		}
 
-		static object FieldValue(GameObject owner, string key, string field, Type type)
+		static object FieldValue(GameObject owner, string key, Type type)
 		{
+			string field = key.Substring(key.IndexOf('.') + 1);
 			if (type == typeof(string)) return "";
 			if (typeof(Texture).IsAssignableFrom(type)) return new Texture2D { name = field };
 			if (type == typeof(Material)) return new Material { name = field };
@@ -133,12 +131,11 @@ namespace UnityEngine
 			{
 				var child = new GameObject(field, owner.isPrefab);
 				child.transform.parent = owner.transform;
+				child.transform.localPosition = ChildAt(key);
 				return child.transform;
 			}
-			if (type == typeof(GameObject))
-				return Prefab(key, field, ScriptsOf(key).Select(TagOf).FirstOrDefault(), ScriptsOf(key));
-			if (typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract)
-				return Prefab(type.FullName, type.Name, TagOf(type), type).GetComponent(type);
+			if (type == typeof(GameObject)) return PrefabFor(key, type);
+			if (typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract) return PrefabFor(key, type)?.GetComponent(type);
 			return null;
 		}
 
