@@ -681,8 +681,8 @@ public class UIxinshou012 : MonoBehaviour {
 				if(GUI.Button(new Rect(Screen.width- Screen.width/7.2f,Screen.width/7.2f *2.5f,Screen.width/7.2f ,Screen.width/7.2f),string.Empty,GUI.skin.GetStyle("custom")))
 				{
 					sound.GetComponent<audio00>().click.Play();
-					// Leaves for scene 18 from the pause menu.
-					Application.LoadLevel(18);
+					// Leaves for the level select (scene 14) from the pause menu.
+					Application.LoadLevel(14);
 					showwindow = false;
 					Time.timeScale=1;
 				}
@@ -823,8 +823,8 @@ public class UIxinshou012 : MonoBehaviour {
 		{
 			sound.GetComponent<audio00>().click.Play();
 			Help012.quit = 0;
-			// Restarts this level (scene 12). Time.timeScale is not reset here.
-			Application.LoadLevel(12);
+			// Restarts this level (scene 16). Time.timeScale is not reset here.
+			Application.LoadLevel(16);
 		}
 		if(GUI.Button(new Rect((Screen.width - Screen.width/1.8f)/2,Screen.width/25f,Screen.width/1.8f,Screen.width/6.2f),string.Empty,GUI.skin.GetStyle("fhyx")))
 		{
@@ -836,7 +836,7 @@ public class UIxinshou012 : MonoBehaviour {
 		if(GUI.Button(new Rect((Screen.width - Screen.width/2.2f)/2,Screen.width/2.7f,Screen.width/2.2f,Screen.width/7.4f),string.Empty,GUI.skin.GetStyle("quit")))
 		{
 			sound.GetComponent<audio00>().click.Play();
-			Application.LoadLevel(18);
+			Application.LoadLevel(14);
 			Help012.quit = 0;
 		}
 	}
@@ -971,7 +971,7 @@ public class UIxinshou012 : MonoBehaviour {
 			nextposy = cy/3.25f;
 		}
 		// Replay, menu and next buttons wait until the last earned star has landed, or show at
-		// once when no star was earned. The Next button, which loads scene 13, appears only with
+		// once when no star was earned. The Next button, which loads scene 17, appears only with
 		// at least one star.
 		if(star < 1 || star == 1 && start1y < Screen.height /4.4f || star == 2 && start2y < Screen.height /4.4f || star == 3 && start3y < Screen.height /4.4f)
 		{
@@ -979,14 +979,14 @@ public class UIxinshou012 : MonoBehaviour {
 			{
 				sound.GetComponent<audio00>().click.Play();
 				taskwindow = false;
-				Application.LoadLevel(12);
+				Application.LoadLevel(16);
 			}
 			
 			if(GUI.Button(new Rect(cx/11*4.75f,cy/3.2f,Screen.width/7f,Screen.width/7f),string.Empty,GUI.skin.GetStyle("custom")))
 			{
 				sound.GetComponent<audio00>().click.Play();
 				taskwindow = false;
-				Application.LoadLevel(18);
+				Application.LoadLevel(14);
 			}
 			if(star > 0)
 			{
@@ -994,7 +994,7 @@ public class UIxinshou012 : MonoBehaviour {
 				{
 					sound.GetComponent<audio00>().click.Play();
 					taskwindow = false;
-					Application.LoadLevel(13);
+					Application.LoadLevel(17);
 				}
 			}
 		}
@@ -1006,8 +1006,8 @@ public class UIxinshou012 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Defeat panel. It is shown over a frozen game (timeScale 0) and offers a replay of scene 12
-	/// or a return to the menu scene 18.
+	/// Defeat panel. It is shown over a frozen game (timeScale 0) and offers a replay of scene 16
+	/// or a return to the menu scene 14.
 	/// </summary>
 	void DokillWindow(int windowID)
 	{
@@ -1017,13 +1017,13 @@ public class UIxinshou012 : MonoBehaviour {
 		{
 			sound.GetComponent<audio00>().click.Play();
 			killwindow = false;
-			Application.LoadLevel(12);
+			Application.LoadLevel(16);
 		}
 		if(GUI.Button(new Rect(Screen.width/1.25f,Screen.height/1.8f,Screen.width/7f,Screen.width/7f),string.Empty,GUI.skin.GetStyle("custom")))
 		{
 			sound.GetComponent<audio00>().click.Play();
 			killwindow = false;
-			Application.LoadLevel(18);
+			Application.LoadLevel(14);
 		}
 	}
 }

@@ -606,7 +606,7 @@ public class UIxinshou013 : MonoBehaviour {
 			}		
 			if(beibanh>Screen.width/7.2f*3.75f && GUI.Button(new Rect(Screen.width-Screen.width/7.2f,Screen.width/7.2f*2.5f,Screen.width/7.2f,Screen.width/7.2f),"",GUI.skin.GetStyle ("custom"))){
 				sound.GetComponent<audio00>().click.Play();
-				Application.LoadLevel(18);
+				Application.LoadLevel(14);
 				showwindow = false;
 				Time.timeScale = 1;
 			}	
@@ -726,12 +726,12 @@ public class UIxinshou013 : MonoBehaviour {
 		void DoQuitWindow (int windowID) {
 		Time.timeScale = 0;
 				
-		if(GUI.Button(new Rect((Screen.width-Screen.width/2f)/2,Screen.width/4.7f,Screen.width/2f, Screen.width/7f),"",GUI.skin.GetStyle ("cxks")))	{sound.GetComponent<audio00>().click.Play();Application.LoadLevel(13);}
+		if(GUI.Button(new Rect((Screen.width-Screen.width/2f)/2,Screen.width/4.7f,Screen.width/2f, Screen.width/7f),"",GUI.skin.GetStyle ("cxks")))	{sound.GetComponent<audio00>().click.Play();Application.LoadLevel(17);}
 		
 		if(GUI.Button(new Rect((Screen.width-Screen.width/1.8f)/2,Screen.width/25f,Screen.width/1.8f, Screen.width/6.2f),"",GUI.skin.GetStyle ("fhyx"))){sound.GetComponent<audio00>().click.Play();
 			Time.timeScale = 1;quit = false;}
 		
-		if(GUI.Button(new Rect((Screen.width-Screen.width/2.2f)/2,Screen.width/2.7f,Screen.width/2.2f, Screen.width/7.4f),"",GUI.skin.GetStyle ("quit")))	{sound.GetComponent<audio00>().click.Play();Application.LoadLevel(18);}
+		if(GUI.Button(new Rect((Screen.width-Screen.width/2.2f)/2,Screen.width/2.7f,Screen.width/2.2f, Screen.width/7.4f),"",GUI.skin.GetStyle ("quit")))	{sound.GetComponent<audio00>().click.Play();Application.LoadLevel(14);}
 	}
 	
 	
@@ -833,9 +833,9 @@ public class UIxinshou013 : MonoBehaviour {
 		// risen past height/4.4. With no stars they appear at once, and "next" is never offered.
 		if(star<1 || (star==1 &&start1y<(float)Screen.height/4.4f) || (star==2 &&start2y<(float)Screen.height/4.4f) || (star==3 &&start3y<(float)Screen.height/4.4f))
 		{
-			if(GUI.Button(new Rect(x/11*1.6f,y/3.2f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("replay"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(13);}
-			if(GUI.Button(new Rect(x/11*4.75f,y/3.2f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("custom"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(18);}
-			if(star>0 && GUI.Button(new Rect(NextButtonX,nextposy,nextsize, nextsize),"",GUI.skin.GetStyle ("next"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(14);}
+			if(GUI.Button(new Rect(x/11*1.6f,y/3.2f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("replay"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(17);}
+			if(GUI.Button(new Rect(x/11*4.75f,y/3.2f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("custom"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(14);}
+			if(star>0 && GUI.Button(new Rect(NextButtonX,nextposy,nextsize, nextsize),"",GUI.skin.GetStyle ("next"))){sound.GetComponent<audio00>().click.Play();taskwindow=false;Application.LoadLevel(18);}
 		}
 		
 			// The level's star count is saved only when it beats the stored value, so a worse run
@@ -852,8 +852,8 @@ public class UIxinshou013 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),	heiban);
 		GUI.DrawTexture(new Rect(0, Screen.height/3f, Screen.width, Screen.height/4f),	killwin);
 		
-		if(GUI.Button(new Rect(Screen.width/9f,Screen.height/1.8f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("replay"))){sound.GetComponent<audio00>().click.Play();killwindow=false;Application.LoadLevel(13);}
-		if(GUI.Button(new Rect(Screen.width/1.25f,Screen.height/1.8f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("custom"))){sound.GetComponent<audio00>().click.Play();killwindow=false;Application.LoadLevel(18);}	
+		if(GUI.Button(new Rect(Screen.width/9f,Screen.height/1.8f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("replay"))){sound.GetComponent<audio00>().click.Play();killwindow=false;Application.LoadLevel(17);}
+		if(GUI.Button(new Rect(Screen.width/1.25f,Screen.height/1.8f,Screen.width/7f, Screen.width/7f),"",GUI.skin.GetStyle ("custom"))){sound.GetComponent<audio00>().click.Play();killwindow=false;Application.LoadLevel(14);}	
 	}
 
 

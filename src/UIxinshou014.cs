@@ -775,7 +775,7 @@ public class UIxinshou014 : MonoBehaviour
             if (beibanh > Screen.width / 7.2f * 3.75f && GUI.Button(new Rect(Screen.width - Screen.width / 7.2f, Screen.width / 7.2f * 2.5f, Screen.width / 7.2f, Screen.width / 7.2f), "", GUI.skin.GetStyle("custom")))
             {
                 sound.GetComponent<audio00>().click.Play();
-                Application.LoadLevel(18);
+                Application.LoadLevel(14);
                 showwindow = false;
                 Time.timeScale = 1;
 
@@ -918,7 +918,7 @@ public class UIxinshou014 : MonoBehaviour
     }
     /// <summary>
     /// Freezes time and sets Help014.quit while shown. Every button clears the flag: restart loads
-    /// scene 14, resume unfreezes time, and the last button loads scene 18.
+    /// scene 18, resume unfreezes time, and the last button loads scene 14.
     /// </summary>
     void DoQuitWindow(int windowID)
     {
@@ -927,7 +927,7 @@ public class UIxinshou014 : MonoBehaviour
         if (GUI.Button(new Rect((Screen.width - Screen.width / 2f) / 2f, Screen.width / 4.7f, Screen.width / 2f, Screen.width / 7f), "", GUI.skin.GetStyle("cxks")))
         {
             sound.GetComponent<audio00>().click.Play();
-            Application.LoadLevel(14);
+            Application.LoadLevel(18);
             Help014.quit = 0;
         }
         if (GUI.Button(new Rect((Screen.width - Screen.width / 1.8f) / 2f, Screen.width / 25f, Screen.width / 1.8f, Screen.width / 6.2f), "", GUI.skin.GetStyle("fhyx")))
@@ -940,7 +940,7 @@ public class UIxinshou014 : MonoBehaviour
         if (GUI.Button(new Rect((Screen.width - Screen.width / 2.2f) / 2f, Screen.width / 2.7f, Screen.width / 2.2f, Screen.width / 7.4f), "", GUI.skin.GetStyle("quit")))
         {
             sound.GetComponent<audio00>().click.Play();
-            Application.LoadLevel(18);
+            Application.LoadLevel(14);
             Help014.quit = 0;
         }
 
@@ -1074,26 +1074,26 @@ public class UIxinshou014 : MonoBehaviour
             nextposy = h / 3.25f;
         }
         // Buttons appear only once the last earned star has landed below h/4.4, or at once with no
-        // stars. Next (scene 15) needs at least one star.
+        // stars. Next (scene 19) needs at least one star.
         if ((star < 1) || (star ==1 && start1y < Screen.height/(float)4.4) || (star == 2 && start2y < Screen.height / (float)4.4) || (star == 3 && start3y < Screen.height / (float)4.4))
         {
             if (GUI.Button(new Rect(w / 11f * 1.6f, h / 3.2f, Screen.width / 7f, Screen.width / 7f),"", GUI.skin.GetStyle("replay")))
             {
                 sound.GetComponent<audio00>().click.Play();
                 taskwindow = false;
-                Application.LoadLevel(14);
+                Application.LoadLevel(18);
             }
             if (GUI.Button(new Rect(w / 11f * 4.75f, h / 3.2f, Screen.width / 7f, Screen.width / 7f), "", GUI.skin.GetStyle("custom")))
             {
                 sound.GetComponent<audio00>().click.Play();
                 taskwindow = false;
-                Application.LoadLevel(18);
+                Application.LoadLevel(14);
             }
             if (star > 0 && GUI.Button(new Rect(NextButtonX, nextposy, nextsize, nextsize), "", GUI.skin.GetStyle("next")))
             {
                 sound.GetComponent<audio00>().click.Play();
                 taskwindow = false;
-                Application.LoadLevel(15);
+                Application.LoadLevel(19);
             }
         }
         // The best star count is saved to "s14" only when it beats the stored custom02.Stars14.
@@ -1105,8 +1105,8 @@ public class UIxinshou014 : MonoBehaviour
     }
     
     /// <summary>
-    /// Defeat screen, shown with time frozen. Replay loads scene 14; the other button loads scene
-    /// 18.
+    /// Defeat screen, shown with time frozen. Replay loads scene 18; the other button loads scene
+    /// 14.
     /// </summary>
     void DokillWindow(int windowID)
     {
@@ -1117,13 +1117,13 @@ public class UIxinshou014 : MonoBehaviour
         {
             sound.GetComponent<audio00>().click.Play();
             killwindow = false;
-            Application.LoadLevel(14);
+            Application.LoadLevel(18);
         }
         if (GUI.Button(new Rect(Screen.width / 1.25f, Screen.height / 1.8f, Screen.width / 7f, Screen.width / 7f), "", GUI.skin.GetStyle("custom")))
         {
             sound.GetComponent<audio00>().click.Play();
             killwindow = false;
-            Application.LoadLevel(18);
+            Application.LoadLevel(14);
         }
     }
 

@@ -621,7 +621,7 @@ if(EffectCount>0){
 				if(GUI.Button (new Rect((Screen.width-Screen.width/7.2f),Screen.width/7.2f*2.5f,Screen.width/7.2f,Screen.width/7.2f),string.Empty,GUI.skin.GetStyle("custom")))	
 		{	
 			sound.GetComponent<audio00>().click.Play();
-			Application.LoadLevel(18);
+			Application.LoadLevel(14);
 			showwindow=false;	
 			Time.timeScale=1;									
 		}
@@ -763,14 +763,14 @@ if(EffectCount>0){
 
 	/// <summary>
 	/// Stops time every frame while shown. Only the middle button resumes play. The other two load
-	/// scenes 15 and 18.
+	/// scenes 19 and 14.
 	/// </summary>
 	void DoQuitWindow(int windowID)
 	{Time.timeScale=0;
 		if(GUI.Button (new Rect((Screen.width-Screen.width/2f)/2,Screen.width/4.7f,Screen.width/2f,Screen.width/7f),string.Empty,GUI.skin.GetStyle("cxks")))
 		{		
 			sound.GetComponent<audio00>().click.Play();
-			Application.LoadLevel(15);
+			Application.LoadLevel(19);
 		}
 		if(GUI.Button (new Rect((Screen.width-Screen.width/1.8f)/2,Screen.width/25f,Screen.width/1.8f,Screen.width/6.2f),string.Empty,GUI.skin.GetStyle("fhyx")))
 		{		
@@ -781,7 +781,7 @@ if(EffectCount>0){
 		if(GUI.Button (new Rect((Screen.width-Screen.width/2.2f)/2,Screen.width/2.7f,Screen.width/2.2f,Screen.width/7.4f),string.Empty,GUI.skin.GetStyle("quit")))
 		{		
 			sound.GetComponent<audio00>().click.Play();
-			Application.LoadLevel(18);
+			Application.LoadLevel(14);
 		}
 	}
 	/// <summary>
@@ -897,13 +897,13 @@ if(EffectCount>0){
 				{			
 				sound.GetComponent<audio00>().click.Play();
 				taskwindow=false;
-				Application.LoadLevel(15);
+				Application.LoadLevel(19);
 				}
 		if(GUI.Button(new Rect(x/11*4.75f,y/3.2f,Screen.width/7f,Screen.width/7f),string.Empty,GUI.skin.GetStyle("custom")))			
 				{			
 				sound.GetComponent<audio00>().click.Play();
 				taskwindow=false;
-				Application.LoadLevel(18);
+				Application.LoadLevel(14);
 				}	
 		if(star>0){
 		if(GUI.Button(new Rect(NextButtonX,nextposy,nextsize,nextsize),string.Empty,GUI.skin.GetStyle("next")))			
@@ -932,13 +932,13 @@ if(EffectCount>0){
 				{			
 				sound.GetComponent<audio00>().click.Play();
 				killwindow=false;
-				Application.LoadLevel(15);
+				Application.LoadLevel(19);
 				}
 		if(GUI.Button(new Rect(Screen.width/1.25f,Screen.height/1.8f,Screen.width/7f,Screen.width/7f),string.Empty,GUI.skin.GetStyle("custom")))			
 				{			
 				sound.GetComponent<audio00>().click.Play();
 				killwindow=false;
-				Application.LoadLevel(18);
+				Application.LoadLevel(14);
 				}
 	}
 }
