@@ -123,6 +123,9 @@ namespace UnityEngine
 		{
 			string field = key.Substring(key.IndexOf('.') + 1);
 			if (type == typeof(string)) return "";
+			// Unity's serializer never leaves an array or list field null.
+			if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
 			if (typeof(Texture).IsAssignableFrom(type)) return new Texture2D { name = field };
 			if (type == typeof(Material)) return new Material { name = field };
 			if (type == typeof(GUISkin)) return new GUISkin { name = field };
