@@ -73,6 +73,7 @@ public static class Scenes
 		Carry(new[] { typeof(aniClick02), typeof(CwHelpDestroyer) }, null, "Crawler.trailLeft", "Crawler.trailRight");
 		Carry(new[] { typeof(aniClick03), typeof(CwHelpDestroyer) }, null, "Crawler.trailUp", "Crawler.trailDown");
 		Carry(new[] { typeof(aniClick04), typeof(destory00) }, null, "Help09.ToolPrefab");
+		Carry(new[] { typeof(CardProjectile) }, null, "Help09.AlertPrefab");
 		Carry(new[] { typeof(cardhelp), typeof(destory7) }, null, "TutorialBall.HelpPrefab");
 		Carry(new[] { typeof(TutorialHint) }, null, "WallTurret.helpPrefab");
 		Carry(new[] { typeof(destory00) }, null, "Help001.BlockHintPrefab", "Help001.TrapHintPrefab", "Help010.PlaceHintPrefab", "Help002.GooseHintPrefab");

@@ -32,7 +32,9 @@ public class CardProjectile : MonoBehaviour {
 	}
 
 	void OnDestroy(){
-		// Also runs when the scene unloads, so the counter rises then too.
+		// Levels 9 and 10 both fly this card in; each level's Start clears its own count. Also runs
+		// when the scene unloads, so the counters rise then too.
+		UIxinshou09.PendingCardCount++;
 		UIxinshou010.cardsRemaining++;
 	}
 }
