@@ -119,6 +119,9 @@ public static class Scenes
 	static Vector3 ChildAt(string key)
 	{
 		string owner = key.Substring(0, key.IndexOf('.')), field = key.Substring(key.IndexOf('.') + 1);
+		// Level 11's card sparks sweep to the lane from above and below, as GameHud's QpsSpawnA/B.
+		if (key == "UIxinshou011.leftSpawn") return new Vector3(0, 25, 0);
+		if (key == "UIxinshou011.rightSpawn") return new Vector3(0, -25, 0);
 		bool spawner = owner == "BOSSLS" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011" || owner == "UIxinshou014" || owner == "UIxinshou015";
 		if (spawner && field.Contains("Right", StringComparison.OrdinalIgnoreCase)) return new Vector3(Edge, 0, 0);
 		if (spawner && field.Contains("Left", StringComparison.OrdinalIgnoreCase)) return new Vector3(-Edge, 0, 0);

@@ -16,4 +16,34 @@ public class TaskLevels6To11Tests : Play
 		Assert.Equal(300, taskJB.Stage);
 		Assert.Empty(Engine.Errors);
 	}
+
+	[Fact]
+	public void LevelTenPlacedCardBurstsIntoItsShots()
+	{
+		Run("scene 10", "wait 1", "press ok");
+		UIxinshou010.second2 = 11;
+		Run("wait 2", "press ok", "click 280 150", "tap TDDL", "tap TDDL", "wait 0.5");
+		Assert.True(Logged("made: PlacedCard"));
+		Assert.True(Logged("sound: ExplosionSound"));
+		Assert.True(Logged("made: projectileSZS02"));
+		Assert.Equal(6, Help010.help);
+		Assert.Equal(0, PauseState.Flag);
+		Assert.Equal(400, taskJB.Stage);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LevelElevenCardSpawnsBothEffectsAndLeavesTheItemBarOpen()
+	{
+		Run("scene 10", "wait 1", "press ok");
+		UIxinshou010.second2 = 11;
+		Run("wait 2", "scene 11", "wait 1", "press ok");   // level 10 left with its hint card up
+		UIxinshou011.second2 = 11;
+		Run("wait 2", "press ok", "click 280 150", "wait 3", "show");
+		Assert.True(Logged("made: cardEffectLeft"));
+		Assert.True(Logged("made: cardEffectRight"));
+		Assert.Equal(0, UIxinshou011.cardCount);
+		Assert.NotNull(GUI.LastFrame.Find(e => e.Kind == "button" && e.Rect.y == 380));
+		Assert.Empty(Engine.Errors);
+	}
 }
