@@ -801,6 +801,9 @@ public class GameHud : MonoBehaviour {
 		if(audiowindow&&Help009.quit == 0){
 				GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width /1.8f),DoAudioWindow,string.Empty);
 		}
+		if(helpwindow&&Help009.quit == 0){
+				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DohelpWindow,string.Empty);
+		}
 		if(capture&&Help009.quit == 0){
 				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DoCaptureWindow,string.Empty);
 		}

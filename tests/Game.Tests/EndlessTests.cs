@@ -1,0 +1,72 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Endless map 1 (scene 12), entered from the title through the map select.</summary>
+public class EndlessTests : Play
+{
+	public EndlessTests() { Run("press start02", "press custom2", "frames 2"); }
+
+	[Fact]
+	public void PlacingAnItemTakesItsPrice()
+	{
+		Run("click 62 430", "tap TDU");
+		Assert.True(Logged("made: BearTrap"));
+		Assert.Equal(780, GameProgress.goldcoin);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void FiftyKillsGiveTitleTwoAndItsReward()
+	{
+		GameProgress.killamount = 50;
+		Run("frames 2");
+		Assert.Equal(2, GameProgress.TitleLevel);
+		Assert.Equal(850, GameProgress.goldcoin);
+		Assert.Equal(15, GameProgress.Gems);
+		Assert.Equal(2, PlayerPrefs.GetInt("chenghao"));
+		Assert.NotNull(Drawn("close"));
+	}
+
+	[Fact]
+	public void BossWaveComesPastTheKillMark()
+	{
+		GameProgress.killamount = 150;
+		Run("frames 2");
+		Assert.Equal(31, GameProgress.TitleLevel);
+		Assert.False(Logged("made: BOSL"));
+		GameProgress.killamount = 151;
+		Run("frames 2");
+		Assert.True(Logged("made: BOSL"));
+		Assert.True(Logged("made: Bheishu at (48.0"));
+		Assert.True(Logged("made: Bheishu at (-48.0"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LastLifeLostShowsGameOver()
+	{
+		GameHud.lives = 1;
+		Run("wait 11");
+		Assert.Equal(0, GameHud.lives);
+		Assert.NotNull(Drawn("replay"));
+		Assert.NotNull(Drawn("喵 喵 喵"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void HelpWindowShowsAndCloses()
+	{
+		// The side menu is laid out for a portrait phone: on 800x480 it stops short of "help".
+		Screen.width = 480; Screen.height = 800;
+		try
+		{
+			Run("click 446 33", "frames 15", "press help");
+			Assert.NotNull(Drawn("close"));
+			Run("press close");
+			Assert.Equal(0, Help009.window);
+			Assert.Equal(1f, Time.timeScale);
+			Assert.Null(Drawn("close"));
+		}
+		finally { Screen.width = 800; Screen.height = 480; }
+	}
+}
