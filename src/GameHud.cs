@@ -103,7 +103,7 @@ public class GameHud : MonoBehaviour {
 	public static int lives;
 	public static int inpt = 0;
 	
-	public static int LastAttemptTime;
+	public static float LastAttemptTime;
 	public static int SavedY;
 	public static int chongqian = 0;
 	public static int JewelCount = 0;
@@ -1421,6 +1421,7 @@ public class GameHud : MonoBehaviour {
 		switch(payResult){
 			case 0:
 				chongqian = 1;
+				LastAttemptTime = Time.realtimeSinceStartup;
 				break;
 			case 1://Success
 				GameProgress.goldcoin += 800;
