@@ -24,7 +24,8 @@ namespace UnityEngine
 		public WWW(string url) : this(url, null) { }
 		public WWW(string url, WWWForm form) { request = Fetch(url, form); }
 
-		public bool isDone => request.IsCompleted;
+		/// <summary>A player's frame lasts 1/30 s of real time: a pending request gets that long to finish each time it is asked.</summary>
+		public bool isDone => request.IsCompleted || Task.WaitAny(new Task[] { request }, TimeSpan.FromSeconds(Time.FrameLength)) == 0;
 		public string error => isDone ? request.Result.error : null;
 		public string text => isDone ? request.Result.text ?? "" : "";
 		public Texture2D texture => new Texture2D { name = "downloaded" };
