@@ -1,6 +1,6 @@
 // Stand-in of the game's leaderboard and bonus servers (not the real ones): HTTP on 127.0.0.1.
 // Pages, routed by path whatever the host was (the engine stand-in keeps the path):
-//   /insert.php   name, score, imei, rank  -> "-1" name taken by another device, else my place (all-time rank board)
+//   /insert.php   name, score, imei, rank  -> "-1" name taken by another device, else the all-time rank board
 //   /query.php    type 0..3, imei, index   -> "place,name,level,kills,date,level;...;myplace;"
 //   /share.php    imei                     -> "0" first share of the day, "1" after
 //   /register.php imei                     -> "count,time"

@@ -89,8 +89,8 @@ namespace GameServer
         // ---------------------------------------------------------------- scores.example
 
         /// <summary>insert.php: stores the device's row. "-1" if the name belongs to another device
-        /// (GameHud shows "name taken"); else the row's 1-based place on the all-time rank board
-        /// (any other non-empty text closes GameHud's name box; it has no ';' so the board's parser skips it).</summary>
+        /// (GameHud shows "name taken"); else the all-time rank board as query.php sends it: GameHud
+        /// keeps any other answer as the board it shows, so the uploaded row shows ranked.</summary>
         public string Insert(string name, int score, string imei, int level, DateTime now)
         {
             if (data.Rows.Any(r => r.Name == name && r.Imei != imei)) return "-1";
@@ -101,7 +101,7 @@ namespace GameServer
             row.Level = level;
             row.Time = now;
             Save();
-            return (Ordered(3, 1, now).FindIndex(r => r.Imei == imei) + 1).ToString(CultureInfo.InvariantCulture);
+            return Query(3, imei, 1, now);
         }
 
         /// <summary>Start of the period: 0 today, 1 this week (from Monday), 2 this month, 3 all time.</summary>
