@@ -29,6 +29,8 @@ public class Help002: MonoBehaviour {
 		// Static, so it outlives scenes; each start of the level begins both tutorials again.
 		help=0;
 		skhelp=0;
+		// Level 1's step outlives its scene too; past 9 it would remove destory6 at once.
+		Help001.help=0;
 	}
 	
 	void Update () {

@@ -11,6 +11,8 @@ public class Help005: MonoBehaviour {
 	void Start () {
 		// Static, so it outlives scenes; each start of the level begins from 0.
 		help=0;
+		// Level 2's block step outlives its scene too; left at 1 it would hold play at the first block.
+		Help002.skhelp=0;
 	}
 	
 	void Update () {

@@ -680,6 +680,7 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 			sound.GetComponent<audio00>().click.Play();
 			// Closing the intro starts the countdown and allows item placement.
 			tawindow = false;
+			PauseState.Flag=0;
 			Help002.skhelp=1;
 	
 			}
