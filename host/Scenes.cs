@@ -68,7 +68,7 @@ public static class Scenes
 		Carry(new[] { typeof(BSgloba01) }, null, "ClickBall.Drop10Effect", "ClickBall.Drop20Effect", "ClickBall.Drop30Effect",
 			"ClickBall.Drop40Effect", "ClickBall.Drop50Effect", "ClickBall.Drop60Effect");
 		Carry(new[] { typeof(TimedCardEffect) }, null, "Help09.SparkEffect", "Help014.SparkEffect", "Help015.SparkEffect", "Help010.SparkEffect", "Help011.SparkEffect");
-		Carry(new[] { typeof(aniClick01), typeof(destory6) }, null, "TutorialBearTrap.click1");
+		Carry(new[] { typeof(aniClick01), typeof(destory6) }, null, "TutorialBearTrap.click1", "shikuai01.click1");
 		Carry(new[] { typeof(aniClick03), typeof(destory3) }, null, "eee01.click3");
 		Carry(new[] { typeof(aniClick02), typeof(CwHelpDestroyer) }, null, "Crawler.trailLeft", "Crawler.trailRight");
 		Carry(new[] { typeof(aniClick03), typeof(CwHelpDestroyer) }, null, "Crawler.trailUp", "Crawler.trailDown");
@@ -76,7 +76,8 @@ public static class Scenes
 		Carry(new[] { typeof(CardProjectile) }, null, "Help09.AlertPrefab");
 		Carry(new[] { typeof(cardhelp), typeof(destory7) }, null, "TutorialBall.HelpPrefab");
 		Carry(new[] { typeof(TutorialHint) }, null, "WallTurret.helpPrefab");
-		Carry(new[] { typeof(destory00) }, null, "Help001.BlockHintPrefab", "Help001.TrapHintPrefab", "Help010.PlaceHintPrefab", "Help002.GooseHintPrefab");
+		Carry(new[] { typeof(destory00) }, null, "Help001.BlockHintPrefab", "Help001.TrapHintPrefab", "Help010.PlaceHintPrefab");
+		Carry(new[] { typeof(destory2) }, null, "Help002.GooseHintPrefab");
 		Carry(new[] { typeof(LongTimedEffect) }, null, "Mine.fire");
 		Carry(new[] { typeof(ElectricSparkDown) }, "szskill", "GameHud.QpsEffect1", "UIxinshou011.cardEffectLeft", "UIxinshou014.SpawnEffectA", "UIxinshou015.EffectPrefabA");
 		Carry(new[] { typeof(ElectricSparkUp) }, "szskill", "GameHud.QpsEffect2", "UIxinshou011.cardEffectRight", "UIxinshou014.SpawnEffectB", "UIxinshou015.EffectPrefabB");
