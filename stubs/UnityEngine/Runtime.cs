@@ -50,10 +50,16 @@ namespace UnityEngine
 			down[button] = held[button] = true;
 		}
 		public static void Press(KeyCode key) => keys.Add(key);
-		public static void BeginTouch(float x, float y) => current = new[] { new Touch { position = new Vector2(x, y), phase = TouchPhase.Began } };
+		static Touch[] lifted = new Touch[0];
+		/// <summary>Host: a touch that begins at a point and, as a finger does, ends the next frame (at the end point: a swipe).</summary>
+		public static void BeginTouch(float x, float y, float endX, float endY)
+		{
+			current = new[] { new Touch { position = new Vector2(x, y), phase = TouchPhase.Began } };
+			lifted = new[] { new Touch { position = new Vector2(endX, endY), phase = TouchPhase.Ended } };
+		}
 		internal static void EndFrame()
 		{
-			Array.Clear(down); Array.Clear(held); keys.Clear(); current = new Touch[0];
+			Array.Clear(down); Array.Clear(held); keys.Clear(); current = lifted; lifted = new Touch[0];
 		}
 	}
 

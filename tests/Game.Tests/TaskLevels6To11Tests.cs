@@ -4,6 +4,20 @@ using Xunit;
 public class TaskLevels6To11Tests : Play
 {
 	[Fact]
+	public void LevelSixHedgehogRollsAlongTheSwipeThroughTheRats()
+	{
+		Run("scene 6", "wait 1", "press ok", "click 518 430", "tap TDDL", "wait 1");
+		Assert.Equal(1, Help006.cwhelp);
+		Run("touch 400 240 250 240", "wait 1");
+		Assert.Equal(245, taskJB.Stage);
+		Assert.Equal(2, Help006.cwhelp);
+		Assert.True(Logged("destroyed: trailLeft"));
+		Assert.True(taskJB.killamt > 0);
+		Assert.True(Logged("sound: cwsiwang"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void LevelNineCardFliesToTheHandAndPlacesAFreeClampTrap()
 	{
 		Run("scene 9", "wait 1", "press ok");
