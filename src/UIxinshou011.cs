@@ -922,7 +922,7 @@ void DoCaptureWindow(int windowID)
 						  StartCoroutine (GetTexture ("file://"+com.tortevik.share.ShareFriend.getCaptureImagePath ()));
 						#else
 						 
-						  StartCoroutine (GetTexture ("file://"+com.tortevik.share.ShareFriend.getCaptureImagePath ()+"Screenshot.png"));
+						  StartCoroutine (GetTexture ("file://"+System.IO.Path.ChangeExtension(com.tortevik.share.ShareFriend.getCaptureImagePath (),"png")));
 						#endif			
 		}
 		
