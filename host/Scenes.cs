@@ -74,6 +74,7 @@ public static class Scenes
 		Carry(new[] { typeof(aniClick03), typeof(CwHelpDestroyer) }, null, "Crawler.trailUp", "Crawler.trailDown");
 		Carry(new[] { typeof(aniClick04), typeof(destory00) }, null, "Help09.ToolPrefab");
 		Carry(new[] { typeof(CardProjectile) }, null, "Help09.AlertPrefab");
+		Carry(new[] { typeof(qpscard) }, null, "Help014.HintParticles", "Help015.HintParticles");
 		Carry(new[] { typeof(cardhelp), typeof(destory7) }, null, "TutorialBall.HelpPrefab");
 		Carry(new[] { typeof(TutorialHint) }, null, "WallTurret.helpPrefab");
 		Carry(new[] { typeof(destory00) }, null, "Help001.BlockHintPrefab", "Help001.TrapHintPrefab", "Help010.PlaceHintPrefab");
@@ -123,11 +124,11 @@ public static class Scenes
 		// Level 11's card sparks sweep to the lane from above and below, as GameHud's QpsSpawnA/B.
 		if (key == "UIxinshou011.leftSpawn") return new Vector3(0, 25, 0);
 		if (key == "UIxinshou011.rightSpawn") return new Vector3(0, -25, 0);
-		bool spawner = owner == "BOSSLS" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011" || owner == "UIxinshou014" || owner == "UIxinshou015";
+		bool spawner = owner == "BOSSLS" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011";
 		if (spawner && field.Contains("Right", StringComparison.OrdinalIgnoreCase)) return new Vector3(Edge, 0, 0);
 		if (spawner && field.Contains("Left", StringComparison.OrdinalIgnoreCase)) return new Vector3(-Edge, 0, 0);
-		if (key == "GameHud.QpsSpawnA") return new Vector3(0, 25, 0);
-		if (key == "GameHud.QpsSpawnB") return new Vector3(0, -25, 0);
+		if (key == "GameHud.QpsSpawnA" || key == "UIxinshou014.EffectSpawnLeft" || key == "UIxinshou015.EffectSpawnLeft") return new Vector3(0, 25, 0);
+		if (key == "GameHud.QpsSpawnB" || key == "UIxinshou014.EffectSpawnRight" || key == "UIxinshou015.EffectSpawnRight") return new Vector3(0, -25, 0);
 		if (owner == "RandomDropSpawner" || owner == "ClickBall" && field.StartsWith("SpawnPoint"))
 			return new Vector3(-35 + 10 * (field.Last() - '1'), 0, 0);
 		return Vector3.zero;

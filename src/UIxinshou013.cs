@@ -127,6 +127,8 @@ public class UIxinshou013 : MonoBehaviour {
 		taskJB.JB = taskJB.JB+400;
 		shuamt.amount = 0;
 		SpiderCount = 0;
+		// Level 10's card steps 1 and 2 shut the item bar; a level 10 left part way must not carry here.
+		Help010.help = 0;
 		TimerSubsecondDigit = 0;
 		TimerSubsecondTensDigit = 0;
 		second1 = 0;

@@ -202,6 +202,8 @@ public class UIxinshou014 : MonoBehaviour
         taskJB.JB += 600;
         shuamt.amount = 0;
         EffectCount = 0;
+        // Level 10's card steps 1 and 2 shut the item bar; a level 10 left part way must not carry here.
+        Help010.help = 0;
         TenthsDigit = 0;
         HundredthsDigit = 0;
         second1 = 0;

@@ -33,7 +33,10 @@ public class qpscard : MonoBehaviour {
 	}
 	
 	void OnDestroy(){
-		// The count also rises when the scene unloads, because OnDestroy runs then too.
+		// Levels 11, 14 and 15 fly this card in; each level's Start clears its own count. The
+		// counts also rise when the scene unloads, because OnDestroy runs then too.
 		UIxinshou011.cardCount++;
+		UIxinshou014.EffectCount++;
+		UIxinshou015.EffectCount++;
 	}
 }

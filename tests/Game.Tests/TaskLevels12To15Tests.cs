@@ -1,0 +1,78 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class TaskLevels12To15Tests : Play
+{
+	static int Made(string what) => Host.Log.Count(l => l.Contains("made: " + what));
+
+	// Nothing in src brings level 12's moles to scene 16, so the kills their deaths would count are set here.
+	[Fact]
+	public void Level12EndsAtTheKillGoalWithThreeStars()
+	{
+		Run("scene 16", "wait 1", "press ok", "wait 1");
+		taskJB.killboss = 22;
+		Run("wait 3");
+		Assert.True(UIxinshou012.second2 > 10);
+		Assert.Equal(3, PlayerPrefs.GetInt("s12"));
+		Assert.Equal(1, PlayerPrefs.GetInt("x13"));
+		Run("press next");
+		Assert.Equal(17, Application.loadedLevel);
+		Assert.Empty(Engine.Errors);
+	}
+
+	// As for level 12: nothing brings level 13's spiders, so their kills are set here.
+	[Fact]
+	public void Level13EndsAtTheKillGoalWithThreeStars()
+	{
+		Run("scene 17", "wait 1", "press ok", "wait 1");
+		taskJB.killboss = 22;
+		Run("wait 3");
+		Assert.True(UIxinshou013.second2 > 10);
+		Assert.Equal(3, PlayerPrefs.GetInt("s13"));
+		Assert.Equal(1, PlayerPrefs.GetInt("x14"));
+		Run("press next");
+		Assert.Equal(18, Application.loadedLevel);
+		Assert.Empty(Engine.Errors);
+	}
+
+	// Level 10 left at its card step 1 (the hint card shown) must not shut level 13's item bar.
+	[Fact]
+	public void Level13ItemBarIsOpenAfterLevel10WasLeftPartWay()
+	{
+		Help010.help = 1;
+		Run("scene 17", "wait 1", "press ok");
+		Assert.Equal(5, GUI.LastFrame.Count(e => e.Kind == "button" && e.Rect.y == 380));
+	}
+
+	// The scorpions are held on pairs of slow traps (10 coins each) until the timed card flies in.
+	[Fact]
+	public void Level14CardFliesInOpensItsWindowAndIsUsed()
+	{
+		string[] traps = { "click 405 420", "tap TDUDL", "click 405 420", "tap TDURL", "click 405 420", "tap TDD", "click 405 420", "tap TDL" };
+		Run("scene 18", "wait 1", "press ok");
+		Run(traps);
+		Run("wait 74");
+		Run(traps);
+		Run("wait 32");
+		Assert.Equal(1, UIxinshou014.EffectCount);
+		Assert.NotNull(Drawn("close"));
+		Run("press close", "click 289 122");
+		Assert.Equal(0, UIxinshou014.EffectCount);
+		Assert.Equal(1, Made("SpawnEffectA"));
+		Assert.Equal(1, Made("SpawnEffectB"));
+		Assert.Equal(600 - 80, taskJB.JB);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void Level15FirstWaveOfToadsComesWhenTheIntroIsClosed()
+	{
+		Run("scene 19", "wait 1");
+		Assert.Equal(0, Made("Bchanchu"));
+		Run("press ok");
+		Assert.Equal(2, Made("Bchanchu at (48.0"));
+		Assert.Equal(2, Made("Bchanchu at (-48.0"));
+		Assert.Empty(Engine.Errors);
+	}
+}
