@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+public class TaskLevels1To5Tests : Play
+{
+	static void AssertPlacedFor(int price, int coinsBefore)
+	{
+		Assert.Equal(coinsBefore - price, taskJB.Stage);
+		Assert.True(GameObject.Find("TDRL").transform.position.z > 2);   // the tile is taken
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LevelOneBlockOnATileTakesThirtyAndMovesTheTutorialOn()
+	{
+		Run("scene 1", "wait 1", "press ok");
+		Help001.help = 2;   // the first rat's hint card closed
+		Run("click 518 430", "tap TDRL");
+		AssertPlacedFor(30, 100);
+		Assert.True(Logged("sound: WoodBlockSound"));
+		Assert.Equal(5, Help001.help);
+	}
+
+	[Theory]
+	[InlineData(2, "wait 3|press ok", 40)]   // the goose, once the first rat's hint card is closed
+	[InlineData(3, "", 40)]                  // the turret
+	[InlineData(4, "", 10)]                  // the glue
+	[InlineData(5, "", 60)]                  // the firecracker
+	public void PlacedItemOnATileTakesTheLevelsPrice(int level, string tutorial, int price)
+	{
+		Run("scene " + level, "wait 1", "press ok");
+		Run(tutorial.Split('|'));
+		int coins = taskJB.Stage;
+		Run("click 518 430", "tap TDRL");
+		AssertPlacedFor(price, coins);
+	}
+
+	[Fact]
+	public void LevelTwosBlockStepLeftOpenDoesNotHoldPlayInLevelThree()
+	{
+		Run("scene 2", "wait 1", "press ok", "scene 3", "wait 1", "press ok", "click 404 430", "tap TDRL", "wait 0.5");
+		Assert.Equal(0, PauseState.Flag);
+		Assert.False(Logged("made: click1"));
+	}
+
+	[Fact]
+	public void ResultGivesStarsFromKillsAndUnlocksTheNextLevelOnlyWithAStar()
+	{
+		foreach (var kills in new[] { 119, 120 })
+		{
+			Run("scene 4", "wait 1", "press ok");
+			taskJB.killamt = kills;
+			UIxinshou04.second2 = UIxinshou04.second1 = 0;
+			UIxinshou04.timerFractionLow = 1;
+			Run("wait 2");
+			Assert.Equal(kills > 119, Drawn("next") != null);
+			Assert.Equal(kills > 119, PlayerPrefs.HasKey("x5"));
+			Assert.Equal(kills > 119 ? 1 : 0, PlayerPrefs.GetInt("s4"));
+		}
+		Run("press next");
+		Assert.Equal(5, Application.loadedLevel);
+		Assert.Empty(Engine.Errors);
+	}
+}
