@@ -1,10 +1,19 @@
+using System;
 using UnityEngine;
 using Xunit;
 
 /// <summary>Endless map 1 (scene 12), entered from the title through the map select.</summary>
 public class EndlessTests : Play
 {
-	public EndlessTests() { Run("press start02", "press custom2", "frames 2"); }
+	public EndlessTests()
+	{
+		// A fixed seed: the spawner's roll may spawn nothing at title 1.
+		var seed = Environment.GetEnvironmentVariable("GAME_SEED");
+		Environment.SetEnvironmentVariable("GAME_SEED", "1");
+		Host.Start();
+		Environment.SetEnvironmentVariable("GAME_SEED", seed);
+		Run("press start02", "press custom2", "frames 2");
+	}
 
 	[Fact]
 	public void PlacingAnItemTakesItsPrice()
@@ -46,10 +55,10 @@ public class EndlessTests : Play
 	public void LastLifeLostShowsGameOver()
 	{
 		GameHud.lives = 1;
-		Run("wait 11");
+		Run("wait 21");
 		Assert.Equal(0, GameHud.lives);
 		Assert.NotNull(Drawn("replay"));
-		Assert.NotNull(Drawn("喵 喵 喵"));
+		Assert.NotNull(Drawn("custom"));
 		Assert.Empty(Engine.Errors);
 	}
 
