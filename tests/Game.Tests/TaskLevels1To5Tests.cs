@@ -3,6 +3,9 @@ using Xunit;
 
 public class TaskLevels1To5Tests : Play
 {
+	/// <summary>A click on the HUD's item slot whose button starts at Screen.width/7*at.</summary>
+	static string Slot(float at) => $"click {Screen.width / 7f * (at + 0.49f):F0} {Screen.height - Screen.width / 16f:F0}";
+
 	static void AssertPlacedFor(int price, int coinsBefore)
 	{
 		Assert.Equal(coinsBefore - price, taskJB.Stage);
@@ -15,14 +18,14 @@ public class TaskLevels1To5Tests : Play
 	{
 		Run("scene 1", "wait 1", "press ok");
 		Help001.help = 2;   // the first rat's hint card closed
-		Run("click 518 430", "tap TDRL");
+		Run(Slot(4.05f), "tap TDRL");
 		AssertPlacedFor(30, 100);
 		Assert.True(Logged("sound: WoodBlockSound"));
 		Assert.Equal(5, Help001.help);
 	}
 
 	[Theory]
-	[InlineData(2, "wait 3|press ok", 40)]   // the goose, once the first rat's hint card is closed
+	[InlineData(2, "wait 5|press ok", 40)]   // the goose, once the first rat's hint card is closed
 	[InlineData(3, "", 40)]                  // the turret
 	[InlineData(4, "", 10)]                  // the glue
 	[InlineData(5, "", 60)]                  // the firecracker
@@ -31,14 +34,14 @@ public class TaskLevels1To5Tests : Play
 		Run("scene " + level, "wait 1", "press ok");
 		Run(tutorial.Split('|'));
 		int coins = taskJB.Stage;
-		Run("click 518 430", "tap TDRL");
+		Run(Slot(4.05f), "tap TDRL");
 		AssertPlacedFor(price, coins);
 	}
 
 	[Fact]
 	public void LevelTwosBlockStepLeftOpenDoesNotHoldPlayInLevelThree()
 	{
-		Run("scene 2", "wait 1", "press ok", "scene 3", "wait 1", "press ok", "click 404 430", "tap TDRL", "wait 0.5");
+		Run("scene 2", "wait 1", "press ok", "scene 3", "wait 1", "press ok", Slot(3.05f), "tap TDRL", "wait 0.5");
 		Assert.Equal(0, PauseState.Flag);
 		Assert.False(Logged("made: click1"));
 	}
