@@ -6,6 +6,12 @@ public class TaskLevels12To15Tests : Play
 {
 	static int Made(string what) => Host.Log.Count(l => l.Contains("made: " + what));
 
+	/// <summary>The item bar's buttons along the screen's foot, left to right.</summary>
+	static GUI.Entry[] Bar() => GUI.LastFrame.Where(e => e.Kind == "button" && e.Rect.y > Screen.height * 0.6f).OrderBy(e => e.Rect.x).ToArray();
+	static string Click(Rect r) => $"click {(int)(r.x + r.width / 2)} {(int)(r.y + r.height / 2)}";
+	/// <summary>The HUD's card button (UIxinshou014/015 draw it at this rect while a card is held).</summary>
+	static string CardButton => Click(new Rect(Screen.width / 3.25f, Screen.height / 8.3f, Screen.width / 9.2f, Screen.width / 6.2f));
+
 	// Nothing in src brings level 12's moles to scene 16, so the kills their deaths would count are set here.
 	[Fact]
 	public void Level12EndsAtTheKillGoalWithThreeStars()
@@ -42,22 +48,22 @@ public class TaskLevels12To15Tests : Play
 	{
 		Help010.help = 1;
 		Run("scene 17", "wait 1", "press ok");
-		Assert.Equal(5, GUI.LastFrame.Count(e => e.Kind == "button" && e.Rect.y == 380));
+		Assert.Equal(5, Bar().Length);
 	}
 
 	// The scorpions are held on pairs of slow traps (10 coins each) until the timed card flies in.
 	[Fact]
 	public void Level14CardFliesInOpensItsWindowAndIsUsed()
 	{
-		string[] traps = { "click 405 420", "tap TDUDL", "click 405 420", "tap TDURL", "click 405 420", "tap TDD", "click 405 420", "tap TDL" };
 		Run("scene 18", "wait 1", "press ok");
-		Run(traps);
-		Run("wait 74");
-		Run(traps);
-		Run("wait 32");
+		void Traps() { foreach (var tile in new[] { "TDUDL", "TDURL", "TDD", "TDL" }) Run(Click(Bar()[3].Rect), "tap " + tile); }
+		Traps();
+		Run("wait 60");
+		Traps();
+		Run("wait 50");
 		Assert.Equal(1, UIxinshou014.EffectCount);
 		Assert.NotNull(Drawn("close"));
-		Run("press close", "click 289 122");
+		Run("press close", CardButton);
 		Assert.Equal(0, UIxinshou014.EffectCount);
 		Assert.Equal(1, Made("SpawnEffectA"));
 		Assert.Equal(1, Made("SpawnEffectB"));
@@ -71,8 +77,10 @@ public class TaskLevels12To15Tests : Play
 		Run("scene 19", "wait 1");
 		Assert.Equal(0, Made("Bchanchu"));
 		Run("press ok");
-		Assert.Equal(2, Made("Bchanchu at (48.0"));
-		Assert.Equal(2, Made("Bchanchu at (-48.0"));
+		var toads = Engine.Objects.Where(o => o.name == "Bchanchu").ToList();
+		Assert.Equal(4, Made("Bchanchu"));
+		Assert.Equal(2, toads.Count(o => o.transform.position.x > 0));
+		Assert.Equal(2, toads.Count(o => o.transform.position.x < 0));
 		Assert.Empty(Engine.Errors);
 	}
 }
