@@ -47,6 +47,17 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	[Fact]
+	public void LevelThreeRatInTheHintZoneBeforeAnyTurretLeavesTheCardToGoOn()
+	{
+		Run("scene 3", "wait 1", "press ok", "wait 5");
+		Assert.Equal(1, Help003.help);   // the HUD's slots are shut
+		Run("press ok", Slot(4.05f), "tap TDRL");
+		Assert.Equal(2, Help003.help);
+		Assert.Equal(0, PauseState.Flag);
+		Assert.Equal(110, taskJB.Stage);
+	}
+
+	[Fact]
 	public void ResultGivesStarsFromKillsAndUnlocksTheNextLevelOnlyWithAStar()
 	{
 		foreach (var kills in new[] { 119, 120 })
