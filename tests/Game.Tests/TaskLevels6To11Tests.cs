@@ -18,6 +18,30 @@ public class TaskLevels6To11Tests : Play
 	}
 
 	[Fact]
+	public void LevelSevenJewelTowerBurstsWhenTapped()
+	{
+		Run("scene 7", "wait 1", "press ok", "click 518 430", "tap TDDL");
+		Assert.Equal(190, taskJB.Stage);
+		Run("click 400 240", "wait 0.5");
+		Assert.True(Logged("sound: GemSound"));
+		Assert.True(Logged("made: projectile at"));
+		Assert.True(Logged("destroyed: Firecracker"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void LevelEightGooseAndPitArePaidAndThePitFiresWhenTapped()
+	{
+		Run("scene 8", "wait 1", "press ok", "click 404 430", "tap TDRL", "click 518 430", "tap TDDL");
+		Assert.Equal(160, taskJB.Stage);
+		Run("click 400 240", "wait 1.2");
+		Assert.True(Logged("made: EyeEnemy"));
+		Assert.True(Logged("sound: PoisonSound"));
+		Assert.True(Logged("made: leftShot"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void LevelNineCardFliesToTheHandAndPlacesAFreeClampTrap()
 	{
 		Run("scene 9", "wait 1", "press ok");
