@@ -36,8 +36,7 @@ public class ServerTests : Play, IDisposable
 	public void UploadedScoreShowsRanked()
 	{
 		server.Store.Insert("Mimi", 90, "another-phone", 3, DateTime.Now);
-		Run("scene 12");
-		GameProgress.heightKA = 55;
+		PlayerPrefs.SetInt("heightKA", 55);
 		Upload("Tom");
 		Until(() => Drawn("Tom") != null);
 		Assert.True(Drawn("Mimi").Rect.y < Drawn("Tom").Rect.y);
