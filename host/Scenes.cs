@@ -67,7 +67,7 @@ public static class Scenes
 			"globa50.CoinPrefab", "globa60.CoinPrefab", "jinbi.CoinPrefab");
 		Carry(new[] { typeof(BSgloba01) }, null, "ClickBall.Drop10Effect", "ClickBall.Drop20Effect", "ClickBall.Drop30Effect",
 			"ClickBall.Drop40Effect", "ClickBall.Drop50Effect", "ClickBall.Drop60Effect");
-		Carry(new[] { typeof(TimedCardEffect) }, null, "Help09.SparkEffect", "Help014.SparkEffect", "Help015.SparkEffect", "Help010.SparkEffect", "Help011.SparkEffect");
+		Carry(new[] { typeof(TimedCardEffect) }, null, "Help09.SparkEffect", "Help014.SparkEffect", "Help015.SparkEffect", "Help010.SparkEffect", "Help011.SparkEffect", "Help012.SparkEffect");
 		Carry(new[] { typeof(aniClick01), typeof(destory6) }, null, "TutorialBearTrap.click1", "shikuai01.click1");
 		Carry(new[] { typeof(aniClick03), typeof(destory3) }, null, "eee01.click3");
 		Carry(new[] { typeof(aniClick02), typeof(CwHelpDestroyer) }, null, "Crawler.trailLeft", "Crawler.trailRight");
@@ -124,7 +124,7 @@ public static class Scenes
 		// Level 11's card sparks sweep to the lane from above and below, as GameHud's QpsSpawnA/B.
 		if (key == "UIxinshou011.leftSpawn") return new Vector3(0, 25, 0);
 		if (key == "UIxinshou011.rightSpawn") return new Vector3(0, -25, 0);
-		bool spawner = owner == "BOSSLS" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011";
+		bool spawner = owner == "BOSSLS" || owner == "Help012" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011";
 		if (spawner && field.Contains("Right", StringComparison.OrdinalIgnoreCase)) return new Vector3(Edge, 0, 0);
 		if (spawner && field.Contains("Left", StringComparison.OrdinalIgnoreCase)) return new Vector3(-Edge, 0, 0);
 		if (key == "GameHud.QpsSpawnA" || key == "UIxinshou014.EffectSpawnLeft" || key == "UIxinshou015.EffectSpawnLeft") return new Vector3(0, 25, 0);

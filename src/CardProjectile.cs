@@ -32,9 +32,10 @@ public class CardProjectile : MonoBehaviour {
 	}
 
 	void OnDestroy(){
-		// Levels 9 and 10 both fly this card in; each level's Start clears its own count. Also runs
+		// Levels 9, 10 and 12 fly this card in; each level's Start clears its own count. Also runs
 		// when the scene unloads, so the counters rise then too.
 		UIxinshou09.PendingCardCount++;
 		UIxinshou010.cardsRemaining++;
+		UIxinshou012.PlacedCardCount++;
 	}
 }
