@@ -121,23 +121,27 @@ public static class Scenes
 	static Vector3 ChildAt(string key)
 	{
 		string owner = key.Substring(0, key.IndexOf('.')), field = key.Substring(key.IndexOf('.') + 1);
-		// Level 11's card sparks sweep to the lane from above and below, as GameHud's QpsSpawnA/B.
-		if (key == "UIxinshou011.leftSpawn") return new Vector3(0, 25, 0);
-		if (key == "UIxinshou011.rightSpawn") return new Vector3(0, -25, 0);
-		bool spawner = owner == "BOSSLS" || owner == "Help012" || owner == "Help014" || owner == "Help015" || owner == "UIxinshou011";
+		bool spawner = owner == "BOSSLS" || owner == "Help012" || owner == "Help014" || owner == "Help015";
 		if (spawner && field.Contains("Right", StringComparison.OrdinalIgnoreCase)) return new Vector3(Edge, 0, 0);
 		if (spawner && field.Contains("Left", StringComparison.OrdinalIgnoreCase)) return new Vector3(-Edge, 0, 0);
-		if (key == "GameHud.QpsSpawnA" || key == "UIxinshou014.EffectSpawnLeft" || key == "UIxinshou015.EffectSpawnLeft") return new Vector3(0, 25, 0);
-		if (key == "GameHud.QpsSpawnB" || key == "UIxinshou014.EffectSpawnRight" || key == "UIxinshou015.EffectSpawnRight") return new Vector3(0, -25, 0);
+		// The screen-clearing card's sparks sweep to the lane from above and below.
+		if (key == "GameHud.QpsSpawnA" || key == "UIxinshou011.leftSpawn" || key == "UIxinshou014.EffectSpawnLeft" || key == "UIxinshou015.EffectSpawnLeft") return new Vector3(0, 40, 0);
+		if (key == "GameHud.QpsSpawnB" || key == "UIxinshou011.rightSpawn" || key == "UIxinshou014.EffectSpawnRight" || key == "UIxinshou015.EffectSpawnRight") return new Vector3(0, -40, 0);
 		if (owner == "RandomDropSpawner" || owner == "ClickBall" && field.StartsWith("SpawnPoint"))
-			return new Vector3(-35 + 10 * (field.Last() - '1'), 0, 0);
+			return new Vector3(-70 + 20 * (field.Last() - '1'), 0, 0);
 		return Vector3.zero;
 	}
 
 	static GameObject PrefabFor(string key, Type type)
 	{
 		if (Fields.TryGetValue(key, out var carried))
-			return Engine.Prefab(key, key.Substring(key.IndexOf('.') + 1), carried.tag ?? Tag(carried.scripts[0]), carried.scripts);
+		{
+			var p = Engine.Prefab(key, key.Substring(key.IndexOf('.') + 1), carried.tag ?? Tag(carried.scripts[0]), carried.scripts);
+			// The screen-clearing sparks sweep the whole lane.
+			if (carried.scripts[0] == typeof(ElectricSparkDown) || carried.scripts[0] == typeof(ElectricSparkUp))
+				p.collider.size = new Vector3(2 * Edge, 10, 20);
+			return p;
+		}
 		if (type == typeof(GameObject))
 			return Engine.Prefab(key, key.Substring(key.IndexOf('.') + 1), null);
 		return Engine.Prefab(type.FullName, type.Name, Tag(type), type);
@@ -164,6 +168,7 @@ public static class Scenes
 		Engine.PrefabFor = PrefabFor;
 		Engine.ChildAt = ChildAt;
 		Engine.Dress = Dress;
+		Collider.DefaultSize = new Vector3(10, 10, 20);
 		Resources.Registered["GameGlobal"] = () => Engine.Prefab("GameGlobal", "GameGlobal", null, typeof(GameGlobal), typeof(NotDestroyOnLoadLevel));
 	}
 
@@ -182,8 +187,9 @@ public static class Scenes
 	}
 
 	// ---- the board ----
-	/// <summary>Where the spawners stand: the lane's two ends, just inside the camera's view (x -50..50).</summary>
-	public const float Edge = 48;
+	/// <summary>Where the spawners stand: the lane's two ends, just inside the camera's view. beijing scales the
+	/// background to 268 units high, the view's height (orthographic size 134): x -80..80 on the 480x800 screen.</summary>
+	public const float Edge = 76;
 	static readonly string[] TileNames = { "TDU", "TDD", "TDL", "TDR", "TDUD", "TDUL", "TDUR", "TDDL", "TDRD", "TDRL", "TDURD", "TDURL", "TDUDL", "TDRDL", "TDURDL" };
 
 	static GameObject Make(string name, params Type[] scripts) => Engine.Make(name, null, scripts);
@@ -200,19 +206,20 @@ public static class Scenes
 	static void Board(string helpZone)
 	{
 		for (int i = 0; i < TileNames.Length; i++)
-			Zone(TileNames[i], "Untagged", -42 + 6 * i, 0, 1, new Vector3(6, 6, 2));
+			Zone(TileNames[i], "Untagged", -70 + 10 * i, 0, 1, new Vector3(10, 10, 2));
 		foreach (var side in new[] { -1, 1 })
 		{
-			Zone("lives", "lives", side * 56, 0, 0, new Vector3(6, 60, 20), false);
-			Zone("des", "des", side * 56, 0, 40, new Vector3(10, 60, 20));
-			Zone("dangban", "dangban", side * 64, 0, 0, new Vector3(6, 80, 20));
+			Zone("lives", "lives", side * 88, 0, 0, new Vector3(6, 80, 20), false);
+			Zone("des", "des", side * 88, 0, 40, new Vector3(10, 80, 20));
+			Zone("dangban", "dangban", side * 98, 0, 0, new Vector3(6, 268, 20));
 		}
-		if (helpZone != null) Zone(helpZone, helpZone, -24, 0, 0, new Vector3(6, 6, 20));
+		if (helpZone != null) Zone(helpZone, helpZone, -40, 0, 0, new Vector3(10, 10, 20));
 	}
 
 	static GameObject Camera(params Type[] hud)
 	{
 		var cam = Engine.Make("Main Camera", "MainCamera", typeof(Camera));
+		cam.GetComponent<Camera>().orthographicSize = 134;
 		foreach (var t in hud) cam.Attach((Component)Activator.CreateInstance(t));
 		return cam;
 	}
@@ -276,8 +283,8 @@ public static class Scenes
 			case 5:
 				Spawners(typeof(aaaxinshou05), typeof(bbbxinshou05));
 				Spawners(typeof(aaaxinshou05L), typeof(aaaxinshou05R));
-				Make("aaaxinshou05U", typeof(aaaxinshou05U)).At(0, -28);
-				Make("aaaxinshou05D", typeof(aaaxinshou05D)).At(0, 28);
+				Make("aaaxinshou05U", typeof(aaaxinshou05U)).At(0, -60);
+				Make("aaaxinshou05D", typeof(aaaxinshou05D)).At(0, 60);
 				TaskLevel(typeof(UIxinshou05), "Help05", typeof(Help005), typeof(destory1), typeof(destory2), typeof(destory3), typeof(destorybz02),
 					typeof(destory5), typeof(destorybz01), typeof(destorybz03));
 				break;

@@ -8,8 +8,8 @@ namespace UnityEngine
 {
 	public class Collider : Component
 	{
-		/// <summary>The host's one default size: wide in z, so objects at different depths of the board still meet.</summary>
-		public static Vector3 DefaultSize = new Vector3(6, 6, 20);
+		/// <summary>The one default size (the host sets it): wide in z, so objects at different depths of the board still meet.</summary>
+		public static Vector3 DefaultSize = new Vector3(1, 1, 20);
 		public Vector3 size = DefaultSize;
 		public bool isTrigger;
 		public bool enabled = true;

@@ -27,8 +27,9 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width = 800;
-		public static int height = 480;
+		// A phone held upright: the game lays itself out for a portrait screen.
+		public static int width = 480;
+		public static int height = 800;
 	}
 
 	public static class Input
@@ -164,7 +165,7 @@ namespace UnityEngine
 	/// <summary>An orthographic camera looking along +z; screen y is up from the bottom.</summary>
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 30;
+		public float orthographicSize = 5;
 		public static Camera main => Engine.Objects.FirstOrDefault(o => o.active && !o.destroyed && o.tag == "MainCamera")?.GetComponent<Camera>();
 		float UnitsPerPixel => orthographicSize * 2 / Screen.height;
 		public Vector3 ScreenToWorldPoint(Vector3 p)

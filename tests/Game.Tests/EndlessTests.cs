@@ -18,7 +18,8 @@ public class EndlessTests : Play
 	[Fact]
 	public void PlacingAnItemTakesItsPrice()
 	{
-		Run("click 62 430", "tap TDU");
+		ClickButton(e => e.Rect.x < 10 && e.Rect.y + e.Rect.height >= Screen.height);
+		Run("tap TDU");
 		Assert.True(Logged("made: BearTrap"));
 		Assert.Equal(780, GameProgress.goldcoin);
 		Assert.Empty(Engine.Errors);
@@ -46,8 +47,8 @@ public class EndlessTests : Play
 		GameProgress.killamount = 151;
 		Run("frames 2");
 		Assert.True(Logged("made: BOSL"));
-		Assert.True(Logged("made: Bheishu at (48.0"));
-		Assert.True(Logged("made: Bheishu at (-48.0"));
+		Assert.True(Logged($"made: Bheishu at ({Scenes.Edge:F1}"));
+		Assert.True(Logged($"made: Bheishu at ({-Scenes.Edge:F1}"));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -65,17 +66,12 @@ public class EndlessTests : Play
 	[Fact]
 	public void HelpWindowShowsAndCloses()
 	{
-		// The side menu is laid out for a portrait phone: on 800x480 it stops short of "help".
-		Screen.width = 480; Screen.height = 800;
-		try
-		{
-			Run("click 446 33", "frames 15", "press help");
-			Assert.NotNull(Drawn("close"));
-			Run("press close");
-			Assert.Equal(0, Help009.window);
-			Assert.Equal(1f, Time.timeScale);
-			Assert.Null(Drawn("close"));
-		}
-		finally { Screen.width = 800; Screen.height = 480; }
+		OpenPauseMenu();
+		Run("press help");
+		Assert.NotNull(Drawn("close"));
+		Run("press close");
+		Assert.Equal(0, Help009.window);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Null(Drawn("close"));
 	}
 }

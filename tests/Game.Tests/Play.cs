@@ -22,4 +22,18 @@ public abstract class Play
 	protected static void Run(params string[] commands) { foreach (var c in commands) Host.Run(c); }
 	protected static bool Logged(string text) => Host.Log.Any(l => l.Contains(text));
 	protected static GUI.Entry Drawn(string name) => GUI.LastFrame.FirstOrDefault(e => e.Is(name));
+
+	/// <summary>Clicks the centre of the last frame's first button that fits: most HUD buttons have no name.</summary>
+	protected static void ClickButton(Func<GUI.Entry, bool> fits)
+	{
+		var b = GUI.LastFrame.First(e => e.Kind == "button" && fits(e));
+		Run($"click {b.Rect.x + b.Rect.width / 2:F0} {b.Rect.y + b.Rect.height / 2:F0}");
+	}
+
+	/// <summary>The pause button every HUD draws, unnamed, in the top-right corner; its menu slides open.</summary>
+	protected static void OpenPauseMenu()
+	{
+		ClickButton(e => string.IsNullOrEmpty(e.Style) && e.Rect.y == 0 && e.Rect.x + e.Rect.width > Screen.width - 1);
+		Run("frames 15");
+	}
 }

@@ -29,7 +29,9 @@ public class ServerTests : Play, IDisposable
 	/// <summary>Map 1, its pause menu, the leaderboard, the upload box with a name typed and sent.</summary>
 	static void Upload(string name)
 	{
-		Run("scene 12", "click 744 55", "frames 8", "press bang", "press shangchuan", "type " + name, "press true");
+		Run("scene 12");
+		OpenPauseMenu();
+		Run("press bang", "press shangchuan", "type " + name, "press true");
 	}
 
 	[Fact]
@@ -56,32 +58,26 @@ public class ServerTests : Play, IDisposable
 		Assert.Single(server.Store.Data.Rows);
 	}
 
-	/// <summary>GameHud lays its pause menu out for a portrait screen: on 800x480 it ends before
-	/// `paizhao`, so this test plays on 480x800.</summary>
 	[Fact]
 	public void FirstShareGivesFiveGemsSecondDoesNot()
 	{
-		Screen.width = 480; Screen.height = 800;
-		try
-		{
-			Run("scene 12");
-			int gems = GameProgress.Gems;
-			Share();
-			Until(() => GameProgress.Gems == gems + 5);
-			Assert.Equal(gems + 5, GameProgress.Gems);
-			Run("press fhyx");
-			Share();
-			Until(() => Host.Log.Any(l => l.EndsWith("http: answer 200 1")));
-			Run("frames 2");
-			Assert.Equal(gems + 5, GameProgress.Gems);
-			Assert.Empty(Engine.Errors);
-		}
-		finally { Screen.width = 800; Screen.height = 480; }
+		Run("scene 12");
+		int gems = GameProgress.Gems;
+		Share();
+		Until(() => GameProgress.Gems == gems + 5);
+		Assert.Equal(gems + 5, GameProgress.Gems);
+		Run("press fhyx");
+		Share();
+		Until(() => Host.Log.Any(l => l.EndsWith("http: answer 200 1")));
+		Run("frames 2");
+		Assert.Equal(gems + 5, GameProgress.Gems);
+		Assert.Empty(Engine.Errors);
 	}
 
 	static void Share()
 	{
-		Run("click 447 33", "frames 12", "press paizhao");
+		OpenPauseMenu();
+		Run("press paizhao");
 		Until(() => Drawn("share") != null);
 		Run("press share");
 	}
@@ -94,7 +90,7 @@ public class ServerTests : Play, IDisposable
 		Until(() => bonus.time > 60);
 		Run("frames 2");
 		int coins = GameProgress.goldcoin;
-		Run("click 431 50");
+		ClickButton(e => e.Rect.y == 0 && e.Rect.x > Screen.width / 3f && e.Rect.x < Screen.width / 2f);
 		Until(() => GameProgress.goldcoin == coins + 500);
 		Assert.Equal(coins + 500, GameProgress.goldcoin);
 		Assert.Equal(1, server.Store.Data.Devices.Single().Value.ClaimsToday);
@@ -105,7 +101,9 @@ public class ServerTests : Play, IDisposable
 	public void ServerDownShowsNetworkErrorAndGameGoesOn()
 	{
 		server.Dispose();
-		Run("scene 12", "click 744 55", "frames 8", "press bang");
+		Run("scene 12");
+		OpenPauseMenu();
+		Run("press bang");
 		Until(() => Drawn("网断了？") != null);
 		Assert.NotNull(Drawn("网断了？"));
 		Run("press jixu");

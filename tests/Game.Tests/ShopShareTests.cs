@@ -44,7 +44,9 @@ public class ShopShareTests : Play
 	[Fact]
 	public void CapturePreviewOpensAndShareReachesShareView()
 	{
-		Run("scene 1", "press ok", "click 744 55", "frames 12", "press paizhao", "wait 1.5");
+		Run("scene 1", "press ok");
+		OpenPauseMenu();
+		Run("press paizhao", "wait 1.5");
 		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "Screenshot.jpg")));
 		Assert.NotNull(Drawn("downloaded"));
 		Run("press share");

@@ -18,6 +18,7 @@ public class TaskLevels6To11Tests : Play
 		Assert.Equal(245, taskJB.Stage);
 		Assert.Equal(2, Help006.cwhelp);
 		Assert.True(Logged("destroyed: trailLeft"));
+		Run("wait 2");
 		Assert.True(taskJB.killamt > 0);
 		Assert.True(Logged("sound: cwsiwang"));
 		Assert.Empty(Engine.Errors);
