@@ -168,7 +168,9 @@ public static class Scenes
 		Engine.PrefabFor = PrefabFor;
 		Engine.ChildAt = ChildAt;
 		Engine.Dress = Dress;
-		Collider.DefaultSize = new Vector3(10, 10, 20);
+		// 6 deep: items at z -5..1 meet the rats at z 0, and a worn-out block (8 back) or slow trap (7 forward)
+		// slides out of their boxes before it goes, so they get OnTriggerExit and walk on.
+		Collider.DefaultSize = new Vector3(10, 10, 6);
 		Resources.Registered["GameGlobal"] = () => Engine.Prefab("GameGlobal", "GameGlobal", null, typeof(GameGlobal), typeof(NotDestroyOnLoadLevel));
 	}
 

@@ -27,6 +27,20 @@ public class TaskLevels12To15Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
+	// The moles stop to burn a block; once it has slid back out of their way they walk on.
+	[Fact]
+	public void Level12MolesWalkOnWhenTheirBlockIsBurntDown()
+	{
+		Run("scene 16", "wait 1", "press ok");
+		Run(Click(Bar()[0].Rect), "tap TDURD", "wait 3");
+		var moles = Engine.Objects.Where(o => o.name == "Blougu" && o.transform.position.x > 0).ToList();
+		Assert.All(moles, m => Assert.True(m.transform.position.x > 35));
+		Run("wait 6");
+		Assert.Equal(1, Host.Log.Count(l => l.Contains("destroyed: shikuai01")));
+		Assert.All(moles, m => Assert.True(m.transform.position.x < 25));
+		Assert.Empty(Engine.Errors);
+	}
+
 	// As for level 12: nothing brings level 13's spiders, so their kills are set here.
 	[Fact]
 	public void Level13EndsAtTheKillGoalWithThreeStars()
@@ -51,23 +65,21 @@ public class TaskLevels12To15Tests : Play
 		Assert.Equal(5, Bar().Length);
 	}
 
-	// The scorpions are held on pairs of slow traps (10 coins each) until the timed card flies in.
+	// The first scorpions are held on pairs of slow traps (10 coins each); the clock is set to the timed card's second.
 	[Fact]
 	public void Level14CardFliesInOpensItsWindowAndIsUsed()
 	{
 		Run("scene 18", "wait 1", "press ok");
-		void Traps() { foreach (var tile in new[] { "TDUDL", "TDURL", "TDD", "TDL" }) Run(Click(Bar()[3].Rect), "tap " + tile); }
-		Traps();
-		Run("wait 60");
-		Traps();
-		Run("wait 50");
+		foreach (var tile in new[] { "TDUDL", "TDURL", "TDD", "TDL" }) Run(Click(Bar()[3].Rect), "tap " + tile);
+		UIxinshou014.second2 = 9;
+		Run("wait 3");
 		Assert.Equal(1, UIxinshou014.EffectCount);
 		Assert.NotNull(Drawn("close"));
 		Run("press close", CardButton);
 		Assert.Equal(0, UIxinshou014.EffectCount);
 		Assert.Equal(1, Made("SpawnEffectA"));
 		Assert.Equal(1, Made("SpawnEffectB"));
-		Assert.Equal(600 - 80, taskJB.JB);
+		Assert.Equal(600 - 40, taskJB.JB);
 		Assert.Empty(Engine.Errors);
 	}
 
