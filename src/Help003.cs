@@ -54,4 +54,10 @@ public class Help003: MonoBehaviour {
 			help=2;
 		}
 	}
+	
+	void OnDestroy () {
+		// The level left while the card is up: left at 1 the step would shut the block and trap
+		// upgrades of every later level (TutorialBearTrap, shikuai01).
+		help=0;
+	}
 }

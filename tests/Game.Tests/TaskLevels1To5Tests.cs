@@ -58,6 +58,18 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	[Fact]
+	public void LevelThreeLeftWithItsHintCardUpLeavesLaterBlocksUpgradable()
+	{
+		Run("scene 3", "wait 1", "press ok", "wait 5");
+		Assert.Equal(1, Help003.help);
+		Run("scene 4", "wait 1", "press ok", Slot(2.05f), "tap TDRL");
+		var tile = Camera.main.WorldToScreenPoint(GameObject.Find("TDRL").transform.position);
+		Run($"click {tile.x:F0} {Screen.height - tile.y:F0} 2", "wait 0.5");
+		Assert.True(Logged("made: shikuailevel"));
+		Assert.Equal(140, taskJB.Stage);
+	}
+
+	[Fact]
 	public void ResultGivesStarsFromKillsAndUnlocksTheNextLevelOnlyWithAStar()
 	{
 		foreach (var kills in new[] { 119, 120 })
