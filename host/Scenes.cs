@@ -168,9 +168,9 @@ public static class Scenes
 		Engine.PrefabFor = PrefabFor;
 		Engine.ChildAt = ChildAt;
 		Engine.Dress = Dress;
-		// 6 deep: items at z -5..1 meet the rats at z 0, and a worn-out block (8 back) or slow trap (7 forward)
-		// slides out of their boxes before it goes, so they get OnTriggerExit and walk on.
-		Collider.DefaultSize = new Vector3(10, 10, 6);
+		// 7 deep: items at z -5..1 meet the rats at z 0 (and a hedgehog at 1 a block at -5), and a worn-out block
+		// (8 back) or slow trap (7 forward) slides out of their boxes before it goes, so they get OnTriggerExit and walk on.
+		Collider.DefaultSize = new Vector3(10, 10, 7);
 		Resources.Registered["GameGlobal"] = () => Engine.Prefab("GameGlobal", "GameGlobal", null, typeof(GameGlobal), typeof(NotDestroyOnLoadLevel));
 	}
 
