@@ -83,6 +83,20 @@ public class TaskLevels12To15Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
+	// A hedgehog sent rolling (z 1) dies on a block in its way (z -5).
+	[Fact]
+	public void Level15RollingHedgehogDiesOnABlock()
+	{
+		Run("scene 19", "wait 1", "press ok");
+		Run(Click(Bar()[1].Rect), "tap TDURL");
+		Run(Click(Bar()[6].Rect), "tap TDRD");
+		var hedgehog = Engine.Objects.Single(o => o.name == "Crawler");
+		Run("touch 270 400 330 400", "wait 1");
+		Assert.True(Logged("destroyed: Crawler"));
+		Assert.True(hedgehog.transform.position.x < 40);
+		Assert.Empty(Engine.Errors);
+	}
+
 	[Fact]
 	public void Level15FirstWaveOfToadsComesWhenTheIntroIsClosed()
 	{
