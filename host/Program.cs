@@ -64,6 +64,7 @@ public static class Host
 				break;
 			case "touch":
 				Input.BeginTouch(F(a[0]), Screen.height - F(a[1]), F(a[a.Length > 3 ? 2 : 0]), Screen.height - F(a[a.Length > 3 ? 3 : 1]));
+				GUI.Click(F(a[0]), F(a[1]));
 				Input1();
 				break;
 			case "key": Input.Press(Enum.Parse<KeyCode>(a[0], true)); Input1(); break;

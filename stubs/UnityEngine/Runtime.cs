@@ -55,6 +55,8 @@ namespace UnityEngine
 		/// <summary>Host: a touch that begins at a point and, as a finger does, ends the next frame (at the end point: a swipe).</summary>
 		public static void BeginTouch(float x, float y, float endX, float endY)
 		{
+			// On a phone Unity also reports a touch as the left mouse button.
+			Click(x, y, 0);
 			current = new[] { new Touch { position = new Vector2(x, y), phase = TouchPhase.Began } };
 			lifted = new[] { new Touch { position = new Vector2(endX, endY), phase = TouchPhase.Ended } };
 		}
