@@ -192,7 +192,9 @@ public static class Scenes
 	/// <summary>Where the spawners stand: the lane's two ends, just inside the camera's view. beijing scales the
 	/// background to 268 units high, the view's height (orthographic size 134): x -80..80 on the 480x800 screen.</summary>
 	public const float Edge = 76;
-	static readonly string[] TileNames = { "TDU", "TDD", "TDL", "TDR", "TDUD", "TDUL", "TDUR", "TDDL", "TDRD", "TDRL", "TDURD", "TDURL", "TDUDL", "TDRDL", "TDURDL" };
+	/// <summary>The slot tiles, 14 units apart: the items answer a tap within 12 units of them, so a tap on one
+	/// tile reaches no item on the next.</summary>
+	static readonly string[] TileNames = { "TDU", "TDD", "TDL", "TDRD", "TDRL", "TDDL", "TDURD", "TDURL", "TDUDL", "TDRDL", "TDURDL" };
 
 	static GameObject Make(string name, params Type[] scripts) => Engine.Make(name, null, scripts);
 	static GameObject Zone(string name, string tag, float x, float y, float z, Vector3 size, bool trigger = true)
@@ -208,7 +210,7 @@ public static class Scenes
 	static void Board(string helpZone)
 	{
 		for (int i = 0; i < TileNames.Length; i++)
-			Zone(TileNames[i], "Untagged", -70 + 10 * i, 0, 1, new Vector3(10, 10, 2));
+			Zone(TileNames[i], "Untagged", -70 + 14 * i, 0, 1, new Vector3(10, 10, 2));
 		foreach (var side in new[] { -1, 1 })
 		{
 			Zone("lives", "lives", side * 88, 0, 0, new Vector3(6, 80, 20), false);

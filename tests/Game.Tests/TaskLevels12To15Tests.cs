@@ -33,11 +33,13 @@ public class TaskLevels12To15Tests : Play
 	{
 		Run("scene 16", "wait 1", "press ok");
 		Run(Click(Bar()[0].Rect), "tap TDURD", "wait 3");
+		float block = Engine.Objects.Single(o => o.name == "shikuai01").transform.position.x;
 		var moles = Engine.Objects.Where(o => o.name == "Blougu" && o.transform.position.x > 0).ToList();
-		Assert.All(moles, m => Assert.True(m.transform.position.x > 35));
+		Assert.NotEmpty(moles);
+		Assert.All(moles, m => Assert.True(m.transform.position.x > block + 5));
 		Run("wait 6");
 		Assert.Equal(1, Host.Log.Count(l => l.Contains("destroyed: shikuai01")));
-		Assert.All(moles, m => Assert.True(m.transform.position.x < 25));
+		Assert.All(moles, m => Assert.True(m.transform.position.x < block));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -91,9 +93,11 @@ public class TaskLevels12To15Tests : Play
 		Run(Click(Bar()[1].Rect), "tap TDURL");
 		Run(Click(Bar()[6].Rect), "tap TDRD");
 		var hedgehog = Engine.Objects.Single(o => o.name == "Crawler");
-		Run("touch 270 400 330 400", "wait 1");
+		var block = Engine.Objects.Single(o => o.name == "shikuai01").transform.position.x;
+		Vector3 at = Camera.main.WorldToScreenPoint(hedgehog.transform.position);
+		Run($"touch {at.x:F0} {Screen.height - at.y:F0} {at.x + 60:F0} {Screen.height - at.y:F0}", "wait 2");
 		Assert.True(Logged("destroyed: Crawler"));
-		Assert.True(hedgehog.transform.position.x < 40);
+		Assert.True(hedgehog.transform.position.x < block);
 		Assert.Empty(Engine.Errors);
 	}
 
