@@ -19,6 +19,8 @@ namespace UnityEngine
 		static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 		static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
 		static readonly List<Routine> routines = new List<Routine>();
+		/// <summary>Objects made from prefabs this frame: logged at its end, where their makers put them.</summary>
+		static readonly List<GameObject> made = new List<GameObject>();
 		static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static int? pendingLevel;
 
@@ -42,7 +44,7 @@ namespace UnityEngine
 		/// <summary>Forgets every object and setting of a previous run (a test's fresh start).</summary>
 		public static void Reset()
 		{
-			objects.Clear(); kept.Clear(); doomed.Clear(); routines.Clear(); prefabs.Clear(); Errors.Clear();
+			objects.Clear(); kept.Clear(); doomed.Clear(); routines.Clear(); made.Clear(); prefabs.Clear(); Errors.Clear();
 			pendingLevel = null; Quit = false; Application.loadedLevel = 0;
 			Time.Reset(); Input.EndFrame(); GUI.Reset(); PlayerPrefs.Load(); Physics.Reset(); Random.Seed();
 		}
@@ -153,7 +155,7 @@ namespace UnityEngine
 				CopyFields((MonoBehaviour)pair.Key, (MonoBehaviour)pair.Value, map);
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
-			if (source.isPrefab) Log("made", $"{copy.name} at {copy.transform.position}");
+			if (source.isPrefab) made.Add(copy);
 			foreach (var o in map.Values.OfType<MonoBehaviour>()) Awaken(o);
 			return original is Component c ? map[c] : copy;
 		}
@@ -253,6 +255,8 @@ namespace UnityEngine
 			foreach (var mb in Live().Where(m => m.started && Runs(m))) Call(mb, "OnGUI");
 			GUI.EndFrame();
 			Input.EndFrame();
+			foreach (var go in made) Log("made", $"{go.name} at {go.transform.position}");
+			made.Clear();
 			foreach (var d in doomed.Where(d => d.at <= Time.time || d.obj is GameObject g && g.destroyed).ToList())
 			{
 				doomed.Remove(d);
