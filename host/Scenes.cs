@@ -67,7 +67,7 @@ public static class Scenes
 			"globa50.CoinPrefab", "globa60.CoinPrefab", "jinbi.CoinPrefab");
 		Carry(new[] { typeof(BSgloba01) }, null, "ClickBall.Drop10Effect", "ClickBall.Drop20Effect", "ClickBall.Drop30Effect",
 			"ClickBall.Drop40Effect", "ClickBall.Drop50Effect", "ClickBall.Drop60Effect");
-		Carry(new[] { typeof(TimedCardEffect) }, null, "Help09.SparkEffect", "Help014.SparkEffect", "Help015.SparkEffect", "Help010.SparkEffect", "Help011.SparkEffect", "Help012.SparkEffect");
+		Carry(new[] { typeof(TimedCardEffect) }, null, "Help09.SparkEffect", "Help014.SparkEffect", "Help015.SparkEffect", "Help010.SparkEffect", "Help011.SparkEffect", "Help012.SparkEffect", "Help013.SparkEffect");
 		Carry(new[] { typeof(aniClick01), typeof(destory6) }, null, "TutorialBearTrap.click1", "shikuai01.click1");
 		Carry(new[] { typeof(aniClick03), typeof(destory3) }, null, "eee01.click3");
 		Carry(new[] { typeof(aniClick02), typeof(CwHelpDestroyer) }, null, "Crawler.trailLeft", "Crawler.trailRight");
@@ -121,7 +121,7 @@ public static class Scenes
 	static Vector3 ChildAt(string key)
 	{
 		string owner = key.Substring(0, key.IndexOf('.')), field = key.Substring(key.IndexOf('.') + 1);
-		bool spawner = owner == "BOSSLS" || owner == "Help012" || owner == "Help014" || owner == "Help015";
+		bool spawner = owner == "BOSSLS" || owner == "Help011" || owner == "Help012" || owner == "Help013" || owner == "Help014" || owner == "Help015";
 		if (spawner && field.Contains("Right", StringComparison.OrdinalIgnoreCase)) return new Vector3(Edge, 0, 0);
 		if (spawner && field.Contains("Left", StringComparison.OrdinalIgnoreCase)) return new Vector3(-Edge, 0, 0);
 		// The screen-clearing card's sparks sweep to the lane from above and below.
@@ -336,7 +336,7 @@ public static class Scenes
 				TaskLevel(typeof(UIxinshou012), null, typeof(Help012));
 				break;
 			case 17:
-				TaskLevel(typeof(UIxinshou013), null);
+				TaskLevel(typeof(UIxinshou013), null, typeof(Help013));
 				break;
 			case 18:
 				TaskLevel(typeof(UIxinshou014), null, typeof(Help014));

@@ -32,10 +32,11 @@ public class CardProjectile : MonoBehaviour {
 	}
 
 	void OnDestroy(){
-		// Levels 9, 10 and 12 fly this card in; each level's Start clears its own count. Also runs
-		// when the scene unloads, so the counters rise then too.
+		// Levels 9, 10, 12 and 13 fly this card in; each level's Start clears its own count. Also
+		// runs when the scene unloads, so the counters rise then too.
 		UIxinshou09.PendingCardCount++;
 		UIxinshou010.cardsRemaining++;
 		UIxinshou012.PlacedCardCount++;
+		UIxinshou013.SpiderCount++;
 	}
 }

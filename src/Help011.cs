@@ -2,9 +2,10 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Card hint of task level 11 (UIxinshou011). At the timer a card flies in (it counts itself in
-/// UIxinshou011.cardCount when it is gone) and a hint card is shown; closing it sets tshelp to 1,
-/// and only then does the HUD's card button answer.
+/// Task level 11 (UIxinshou011): its giant mother rat, sent once the intro is closed, whose white
+/// and black young are the kills the stars count; and its card hint. At the timer a card flies in
+/// (it counts itself in UIxinshou011.cardCount when it is gone) and a hint card is shown; closing
+/// it sets tshelp to 1, and only then does the HUD's card button answer.
 /// quit is 1 while the HUD's quit window is open; the hint card is hidden then.
 /// </summary>
 public class Help011: MonoBehaviour {
@@ -17,10 +18,13 @@ public class Help011: MonoBehaviour {
 	public GameObject SparkEffect;
 	public Texture TScard01;
 	public GUISkin customSkin;
+	public Bmushu MotherPrefab;
+	public Transform RightSpawn01;
 
 	float posy2;
 	float scaley2;
 	bool cardSent;
+	bool motherSent;
 	
 	void Start () {
 		posy2 = Screen.height/2.5f;
@@ -29,12 +33,19 @@ public class Help011: MonoBehaviour {
 		quit = 0;
 		tshelp=0;
 		cardSent=false;
+		motherSent=false;
 		// The HUD keeps its item bar shut while Help010.help is 1 or 2, a step of level 10's
 		// tutorial that nothing in this level moves on. Level 10 left part way keeps it there.
 		Help010.help=0;
 	}
 	
 	void Update () {
+		if(PauseState.st==0 && !motherSent){
+			motherSent=true;
+			Bmushu mother = Instantiate (MotherPrefab,RightSpawn01.position,RightSpawn01.rotation) as Bmushu;
+			mother.curDir = Vector3.left;
+		}
+		
 		if(UIxinshou011.cardCount > 0){
 			if(posy2 > Screen.height/4f){
 				posy2 += -20;

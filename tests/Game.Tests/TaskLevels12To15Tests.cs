@@ -12,7 +12,7 @@ public class TaskLevels12To15Tests : Play
 	/// <summary>The HUD's card button (UIxinshou014/015 draw it at this rect while a card is held).</summary>
 	static string CardButton => Click(new Rect(Screen.width / 3.25f, Screen.height / 8.3f, Screen.width / 9.2f, Screen.width / 6.2f));
 
-	// Nothing in src brings level 12's moles to scene 16, so the kills their deaths would count are set here.
+	// Killing 22 moles by play takes minutes, so the count their deaths raise is set here.
 	[Fact]
 	public void Level12EndsAtTheKillGoalWithThreeStars()
 	{
@@ -43,7 +43,7 @@ public class TaskLevels12To15Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// As for level 12: nothing brings level 13's spiders, so their kills are set here.
+	// As for level 12, the spiders' kill count is set here.
 	[Fact]
 	public void Level13EndsAtTheKillGoalWithThreeStars()
 	{
@@ -55,6 +55,18 @@ public class TaskLevels12To15Tests : Play
 		Assert.Equal(1, PlayerPrefs.GetInt("x14"));
 		Run("press next");
 		Assert.Equal(18, Application.loadedLevel);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void Level13SpidersComeAndTheirCardReachesTheHand()
+	{
+		Run("scene 17", "wait 1", "press ok");
+		Assert.Equal(4, Made("SpiderEnemy"));
+		UIxinshou013.second2 = 9;
+		Run("wait 3");
+		Assert.Equal(1, UIxinshou013.SpiderCount);
+		Assert.Equal(1, Help010.help);
 		Assert.Empty(Engine.Errors);
 	}
 

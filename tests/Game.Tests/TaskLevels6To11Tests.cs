@@ -79,6 +79,15 @@ public class TaskLevels6To11Tests : Play
 	}
 
 	[Fact]
+	public void LevelElevenMotherRatComesWhenTheIntroClosesAndBearsTheYoungTheStarsCount()
+	{
+		Run("scene 11", "wait 1", "press ok", "wait 4");
+		Assert.Single(Host.Log, l => l.Contains("made: Bmushu"));
+		Assert.Contains(Host.Log, l => l.Contains("made: Bbaishu") || l.Contains("made: Bheishu"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void LevelElevenCardSpawnsBothEffectsAndLeavesTheItemBarOpen()
 	{
 		Run("scene 10", "wait 1", "press ok");
