@@ -2,8 +2,9 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Task level 11 (UIxinshou011): its giant mother rat, sent once the intro is closed, whose white
-/// and black young are the kills the stars count; and its card hint. At the timer a card flies in
+/// Task level 11 (UIxinshou011): its giant mother rats, one from each end once the intro is closed
+/// (as Help014/Help015 send their waves), whose white and black young are the kills the stars
+/// count; and its card hint. At the timer a card flies in
 /// (it counts itself in UIxinshou011.cardCount when it is gone) and a hint card is shown; closing
 /// it sets tshelp to 1, and only then does the HUD's card button answer.
 /// quit is 1 while the HUD's quit window is open; the hint card is hidden then.
@@ -20,6 +21,7 @@ public class Help011: MonoBehaviour {
 	public GUISkin customSkin;
 	public Bmushu MotherPrefab;
 	public Transform RightSpawn01;
+	public Transform LeftSpawn02;
 
 	float posy2;
 	float scaley2;
@@ -44,6 +46,8 @@ public class Help011: MonoBehaviour {
 			motherSent=true;
 			Bmushu mother = Instantiate (MotherPrefab,RightSpawn01.position,RightSpawn01.rotation) as Bmushu;
 			mother.curDir = Vector3.left;
+			Bmushu mother2 = Instantiate (MotherPrefab,LeftSpawn02.position,LeftSpawn02.rotation) as Bmushu;
+			mother2.curDir = Vector3.right;
 		}
 		
 		if(UIxinshou011.cardCount > 0){

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -79,10 +80,10 @@ public class TaskLevels6To11Tests : Play
 	}
 
 	[Fact]
-	public void LevelElevenMotherRatComesWhenTheIntroClosesAndBearsTheYoungTheStarsCount()
+	public void LevelElevenMotherRatsComeWhenTheIntroClosesAndBearTheYoungTheStarsCount()
 	{
 		Run("scene 11", "wait 1", "press ok", "wait 4");
-		Assert.Single(Host.Log, l => l.Contains("made: Bmushu"));
+		Assert.Equal(2, Host.Log.Count(l => l.Contains("made: Bmushu")));
 		Assert.Contains(Host.Log, l => l.Contains("made: Bbaishu") || l.Contains("made: Bheishu"));
 		Assert.Empty(Engine.Errors);
 	}
