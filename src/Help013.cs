@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Task level 13 (UIxinshou013): its spider waves and its card, on Help015's timer schedule, and the
 /// card tutorial step, which uses level 10's counter Help010.help: 1 the card button is expected,
-/// 2 the card's placing is expected, 3 done. The HUD takes 1 -> 2 and 2 -> 3 and clears the hold
-/// when the card is placed; 0 -> 1 is made here, once the first card is held. The HUD keeps its
-/// item bar shut at 1 and 2.
+/// 2 the card's placing is expected, 3 done. The HUD takes 1 -> 2 and clears the hold when the card
+/// is placed; 0 -> 1 is made here, once the first card is held, and 2 -> 3 once it is placed. The
+/// HUD keeps its item bar shut at 1 and 2.
 /// </summary>
 public class Help013: MonoBehaviour {
 	
@@ -34,6 +34,9 @@ public class Help013: MonoBehaviour {
 		if(Help010.help==0 && UIxinshou013.SpiderCount > 0){
 			Help010.help=1;
 			PauseState.Flag=1;
+		}
+		if(Help010.help==2 && UIxinshou013.SpiderCount == 0){
+			Help010.help=3;
 		}
 		
 		if(UIxinshou013.second2 < 10 && cardhelp==0){

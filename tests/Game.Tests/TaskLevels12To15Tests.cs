@@ -70,6 +70,18 @@ public class TaskLevels12To15Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
+	// Once level 13's card is laid, its item bar opens again: a slow trap (10) can be laid.
+	[Fact]
+	public void Level13ItemBarOpensAgainOnceTheCardIsLaid()
+	{
+		Run("scene 17", "wait 1", "press ok");
+		UIxinshou013.second2 = 9;
+		Run("wait 3", CardButton, "tap TDURL", "frames 2");
+		Run(Click(Bar()[2].Rect), "tap TDDL");
+		Assert.Equal(1, Made("jiansu1"));
+		Assert.Empty(Engine.Errors);
+	}
+
 	// Level 10 left at its card step 1 (the hint card shown) must not shut level 13's item bar.
 	[Fact]
 	public void Level13ItemBarIsOpenAfterLevel10WasLeftPartWay()
