@@ -36,10 +36,8 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		readonly List<string> queue = new List<string>();
-		public bool Play(string clip) { queue.Clear(); queue.Add(clip); return true; }
-		public void PlayQueued(string clip) => queue.Add(clip);
-		public bool IsPlaying(string clip) => queue.Contains(clip);
+		public bool Play(string clip) => true;
+		public void PlayQueued(string clip) { }
 	}
 }
 

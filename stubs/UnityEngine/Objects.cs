@@ -50,22 +50,12 @@ namespace UnityEngine
 		internal void Attach(Component c) { c.gameObject = this; components.Add(c); }
 
 		public bool active { get => activeSelf && (transform.parent == null || transform.parent.gameObject.active); set => activeSelf = value; }
-		public void SetActive(bool value) => activeSelf = value;
 
 		public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
 		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 		public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
-		public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
-		public Component AddComponent(Type type)
-		{
-			var c = (Component)Activator.CreateInstance(type);
-			Attach(c);
-			if (!isPrefab && c is MonoBehaviour mb) Engine.Awaken(mb);
-			return c;
-		}
 
 		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.active && !o.destroyed && o.name == name);
-		public static GameObject FindWithTag(string tag) => Engine.objects.FirstOrDefault(o => o.active && !o.destroyed && o.tag == tag);
 
 		public void SendMessage(string methodName) => SendMessage(methodName, null);
 		public void SendMessage(string methodName, object value)
@@ -165,7 +155,6 @@ namespace UnityEngine
 		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
 		public void Rotate(float x, float y, float z, Space relativeTo) => Rotate(new Vector3(x, y, z), relativeTo);
 		public Transform Find(string name) => children.FirstOrDefault(c => c.name == name);
-		public int childCount => children.Count;
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 	}
 }
