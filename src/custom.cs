@@ -145,5 +145,10 @@ public class custom : MonoBehaviour {
 				Application.LoadLevel(i<11 ? i+1 : i+5);
 			}
 		}
+		// Back to the title, as the endless-map select's home button does.
+		if (GUI.Button(new Rect(Screen.width-Screen.width/6f, Screen.height-Screen.width/6f, Screen.width/6f, Screen.width/6f), string.Empty, GUI.skin.GetStyle("home"))){
+			Application.LoadLevel(0);
+			GameObject.Find("sound").GetComponent<audio00>().click.Play();
+		}
 	}
 }

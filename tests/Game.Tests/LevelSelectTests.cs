@@ -6,6 +6,9 @@ public class LevelSelectTests : Play
 	[Fact]
 	public void LevelOneOpensFromTheTitle()
 	{
+		Run("press start01", "press home");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.NotNull(Drawn("start01"));
 		Run("press start01", "press 1");
 		Assert.Equal(1, Application.loadedLevel);
 	}
