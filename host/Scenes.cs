@@ -21,7 +21,7 @@ public static class Scenes
 		[typeof(RatController2)] = "zshu", [typeof(BearTrap)] = "jiazi", [typeof(TutorialBearTrap)] = "jiazi01",
 		[typeof(Jiazilevel)] = "jiazilevel", [typeof(DirectionalTurret)] = "eee", [typeof(EyeEnemy)] = "eee03",
 		[typeof(eeelevel)] = "eeelevel", [typeof(Barricade)] = "bd", [typeof(Crawler)] = "ciwei",
-		[typeof(jiansu1)] = "jiansu1", [typeof(shikuai)] = "shikuai", [typeof(shikuai01)] = "shikuai",
+		[typeof(jiansu1)] = "jiansu1", [typeof(shikuai)] = "shikuai", [typeof(shikuai01)] = "shikuai", [typeof(shikuailevel)] = "shikuai",
 		[typeof(speedskill)] = "speedskill", [typeof(projectile)] = "projectile", [typeof(projectileEE)] = "projectileEE",
 		[typeof(projectileEEL)] = "proEEL", [typeof(projectileSZS)] = "szskill", [typeof(projectileSZS02)] = "szskill",
 		[typeof(BLGfire)] = "lgfire", [typeof(ClampTrap)] = "jxshukill",

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +23,37 @@ public class TaskLevels1To5Tests : Play
 		AssertPlacedFor(30, 100);
 		Assert.True(Logged("sound: WoodBlockSound"));
 		Assert.Equal(5, Help001.help);
+	}
+
+	/// <summary>The middle button on a tile's item: its upgrade in one press (a double tap hangs on the wall clock).</summary>
+	static string Upgrade(string tile)
+	{
+		var p = Camera.main.WorldToScreenPoint(GameObject.Find(tile).transform.position);
+		return $"click {p.x:F0} {Screen.height - p.y:F0} 2";
+	}
+
+	// The stone block is the wooden one made stronger: it turns the rats back, a life a rat, and
+	// slides away once they are spent.
+	[Fact]
+	public void StoneBlockTurnsRatsBackUntilItsLivesAreSpent()
+	{
+		Run("scene 1", "wait 1", "press ok");
+		for (int i = 0; i < 20 && Drawn("ok") == null; i++) Run("wait 1");   // the first rat's hint card
+		Run("press ok", Slot(4.05f), "tap TDRL");
+		Run(Upgrade("TDRL"), "wait 0.5");
+		Run(Slot(3.05f), "tap TDURDL");
+		Run(Upgrade("TDURDL"), "wait 0.5");
+		var block = GameObject.Find("shikuailevel");
+		Run("wait 15");
+		Assert.InRange(block.GetComponent<shikuailevel>().lives, 1, 34);
+		Assert.All(Engine.Objects.Where(o => o.tag == "shu01"), r => Assert.True(r.transform.position.x < block.transform.position.x));
+		// Level 4: glue on both sides holds the rats back, then lets them reach the block in a crowd.
+		Run("scene 4", "wait 1", "press ok", Slot(2.05f), "tap TDRL");
+		Run(Upgrade("TDRL"), "wait 0.5");
+		Run(Slot(4.05f), "tap TDU", Slot(4.05f), "tap TDD", Slot(4.05f), "tap TDURDL", Slot(4.05f), "tap TDRDL", "wait 40");
+		Assert.True(Logged("destroyed: shikuailevel"));
+		Assert.True(Logged("sound: StoneBlockRetreatSound"));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Theory]
@@ -63,8 +95,7 @@ public class TaskLevels1To5Tests : Play
 		Run("scene 3", "wait 1", "press ok", "wait 5");
 		Assert.Equal(1, Help003.help);
 		Run("scene 4", "wait 1", "press ok", Slot(2.05f), "tap TDRL");
-		var tile = Camera.main.WorldToScreenPoint(GameObject.Find("TDRL").transform.position);
-		Run($"click {tile.x:F0} {Screen.height - tile.y:F0} 2", "wait 0.5");
+		Run(Upgrade("TDRL"), "wait 0.5");
 		Assert.True(Logged("made: shikuailevel"));
 		Assert.Equal(140, taskJB.Stage);
 	}
