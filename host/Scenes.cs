@@ -132,6 +132,10 @@ public static class Scenes
 		return Vector3.zero;
 	}
 
+	/// <summary>The turrets' muzzles: a shot flies along the muzzle's +z, and the turret prefabs face left.</summary>
+	static Quaternion ChildTurn(string key) =>
+		key == "eee01.fire" || key == "WallTurret.fire" || key == "DirectionalTurret.fire" || key == "eeelevel.fire" ? Quaternion.Euler(0, 270, 0) : Quaternion.identity;
+
 	static GameObject PrefabFor(string key, Type type)
 	{
 		if (Fields.TryGetValue(key, out var carried))
@@ -167,6 +171,7 @@ public static class Scenes
 		Engine.BuildScene = Build;
 		Engine.PrefabFor = PrefabFor;
 		Engine.ChildAt = ChildAt;
+		Engine.ChildTurn = ChildTurn;
 		Engine.Dress = Dress;
 		// 7 deep: items at z -5..1 meet the rats at z 0 (and a hedgehog at 1 a block at -5), and a worn-out block
 		// (8 back) or slow trap (7 forward) slides out of their boxes before it goes, so they get OnTriggerExit and walk on.

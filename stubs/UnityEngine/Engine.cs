@@ -34,6 +34,8 @@ namespace UnityEngine
 		public static Func<string, Type, GameObject> PrefabFor = (key, type) => null;
 		/// <summary>The host's placement of a Transform field's child ("Class.field"), relative to its parent.</summary>
 		public static Func<string, Vector3> ChildAt = key => Vector3.zero;
+		/// <summary>The host's turn of such a child, relative to its parent (a muzzle's aim).</summary>
+		public static Func<string, Quaternion> ChildTurn = key => Quaternion.identity;
 		/// <summary>The host's last touch on every made scene object or prefab (colliders and the like).</summary>
 		public static Action<GameObject> Dress = go => { };
 		public static bool Quit;
@@ -137,6 +139,7 @@ namespace UnityEngine
 				var child = new GameObject(field, owner.isPrefab);
 				child.transform.parent = owner.transform;
 				child.transform.localPosition = ChildAt(key);
+				child.transform.localRot = ChildTurn(key);
 				return child.transform;
 			}
 			if (type == typeof(GameObject)) return PrefabFor(key, type);

@@ -56,6 +56,46 @@ public class TaskLevels1To5Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
+	/// <summary>Taps an item on a tile (items answer a tap within 12 units).</summary>
+	static string TapAt(string tile)
+	{
+		var p = Camera.main.WorldToScreenPoint(GameObject.Find(tile).transform.position);
+		return $"click {p.x:F0} {Screen.height - p.y:F0}";
+	}
+
+	static float[] Shots(string tag) => Engine.Objects.Where(o => o.tag == tag).Select(o => o.transform.position.x).ToArray();
+
+	// A turret shoots along its aim: the prefab faces left, the aim buttons turn it, and each shot
+	// flies 25 units along the muzzle's +z. The upgraded turret keeps the aim.
+	[Fact]
+	public void TurretShotsFlyAlongTheirAimAndKillRatsOnThatSide()
+	{
+		foreach (var side in new[] { 1, -1 })
+		{
+			Run("scene 2", "wait 1", "press ok", "wait 5", "press ok", Slot(4.05f), "tap TDRL", side > 0 ? "press right" : "press left", "wait 1");
+			float x = GameObject.Find("TDRL").transform.position.x;
+			Run(TapAt("TDRL"), "frames 6");
+			Assert.NotEmpty(Shots("projectileEE"));
+			Assert.All(Shots("projectileEE"), s => Assert.InRange(side * (s - x), 5, 25));
+			// A rat killed a tile or more away on the aimed side (the dead rat's effect is made where it fell).
+			bool far = false;
+			for (int i = 0; i < 10 && !far; i++)
+			{
+				int logged = Host.Log.Count;
+				Run(TapAt("TDRL"), "wait 1");
+				far = Host.Log.Skip(logged).Where(l => l.Contains("made: siwang")).Any(l =>
+					side * (float.Parse(l.Substring(l.IndexOf(" at (") + 5).Split(',')[0], System.Globalization.CultureInfo.InvariantCulture) - x) > 14);
+			}
+			Assert.True(far);
+		}
+		Run("scene 3", "wait 1", "press ok", Slot(4.05f), "tap TDRL", "press right", "wait 1");
+		Run(Upgrade("TDRL"), "wait 1");
+		Run(TapAt("TDRL"), "frames 6");
+		Assert.NotEmpty(Shots("proEEL"));
+		Assert.All(Shots("proEEL"), s => Assert.InRange(s - GameObject.Find("TDRL").transform.position.x, 5, 25));
+		Assert.Empty(Engine.Errors);
+	}
+
 	[Theory]
 	[InlineData(2, "wait 5|press ok", 40)]   // the goose, once the first rat's hint card is closed
 	[InlineData(3, "", 40)]                  // the turret
