@@ -65,7 +65,7 @@ public static class Host
 			case "touch":
 				Input.BeginTouch(F(a[0]), Screen.height - F(a[1]), F(a[a.Length > 3 ? 2 : 0]), Screen.height - F(a[a.Length > 3 ? 3 : 1]));
 				GUI.Click(F(a[0]), F(a[1]));
-				Input1();
+				Frames(a.Length > 3 ? 3 : 2);   // a swipe moves in the second frame and lifts in the third
 				break;
 			case "key": Input.Press(Enum.Parse<KeyCode>(a[0], true)); Input1(); break;
 			case "type": GUI.Type(rest); Input1(); break;

@@ -92,7 +92,8 @@ namespace UnityEngine
 		{
 			if (click == null) return false;
 			bool hit;
-			if (target != null) hit = e.Is(target) && ++seen == targetIndex;
+			// A pressed button is found by name, but like a click it reaches nothing clipped away.
+			if (target != null) hit = e.Is(target) && ++seen == targetIndex && clip.Contains(click.Value);
 			else hit = e.Rect.Contains(click.Value) && clip.Contains(click.Value);
 			if (hit) click = null;
 			return hit;
@@ -120,7 +121,8 @@ namespace UnityEngine
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
-			Push(new Vector2(position.x - scrollPosition.x, position.y - scrollPosition.y), position);
+			// The contents are laid out in viewRect's coordinates: its top-left shows at position's.
+			Push(new Vector2(position.x - scrollPosition.x - viewRect.x, position.y - scrollPosition.y - viewRect.y), position);
 			return scrollPosition;
 		}
 		public static void EndScrollView() => Pop();

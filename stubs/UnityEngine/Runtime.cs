@@ -51,18 +51,22 @@ namespace UnityEngine
 			down[button] = held[button] = true;
 		}
 		public static void Press(KeyCode key) => keys.Add(key);
-		static Touch[] lifted = new Touch[0];
-		/// <summary>Host: a touch that begins at a point and, as a finger does, ends the next frame (at the end point: a swipe).</summary>
+		static readonly Queue<Touch[]> later = new Queue<Touch[]>();
+		/// <summary>Host: a touch that begins at a point and, as a finger does, moves to the end point
+		/// (Moved, with the movement since the last frame) and lifts there in the next frames.</summary>
 		public static void BeginTouch(float x, float y, float endX, float endY)
 		{
 			// On a phone Unity also reports a touch as the left mouse button.
 			Click(x, y, 0);
 			current = new[] { new Touch { position = new Vector2(x, y), phase = TouchPhase.Began } };
-			lifted = new[] { new Touch { position = new Vector2(endX, endY), phase = TouchPhase.Ended } };
+			later.Clear();
+			if (endX != x || endY != y)
+				later.Enqueue(new[] { new Touch { position = new Vector2(endX, endY), deltaPosition = new Vector2(endX - x, endY - y), phase = TouchPhase.Moved } });
+			later.Enqueue(new[] { new Touch { position = new Vector2(endX, endY), phase = TouchPhase.Ended } });
 		}
 		internal static void EndFrame()
 		{
-			Array.Clear(down); Array.Clear(held); keys.Clear(); current = lifted; lifted = new Touch[0];
+			Array.Clear(down); Array.Clear(held); keys.Clear(); current = later.Count > 0 ? later.Dequeue() : new Touch[0];
 		}
 	}
 

@@ -69,6 +69,10 @@ public class EndlessTests : Play
 		OpenPauseMenu();
 		Run("press help");
 		Assert.NotNull(Drawn("close"));
+		// A swipe up over the page moves it up with the finger.
+		float top = Drawn("HelpMonsterPage").Rect.y;
+		Run("touch 240 550 240 500");
+		Assert.True(Drawn("HelpMonsterPage").Rect.y < top - 100);
 		Run("press close");
 		Assert.Equal(0, Help009.window);
 		Assert.Equal(1f, Time.timeScale);

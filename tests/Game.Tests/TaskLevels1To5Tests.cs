@@ -39,13 +39,13 @@ public class TaskLevels1To5Tests : Play
 	{
 		Run("scene 1", "wait 1", "press ok");
 		for (int i = 0; i < 20 && Drawn("ok") == null; i++) Run("wait 1");   // the first rat's hint card
-		Run("press ok", Slot(4.05f), "tap TDRL");
+		Run("wait 1", "press ok", Slot(4.05f), "tap TDRL");
 		Run(Upgrade("TDRL"), "wait 0.5");
 		Run(Slot(3.05f), "tap TDURDL");
 		Run(Upgrade("TDURDL"), "wait 0.5");
 		var block = GameObject.Find("shikuailevel");
 		Run("wait 15");
-		Assert.InRange(block.GetComponent<shikuailevel>().lives, 1, 34);
+		Assert.True(block != null && block.GetComponent<shikuailevel>().lives is > 0 and < 35, string.Join("\n", Host.Log.TakeLast(30)));
 		Assert.All(Engine.Objects.Where(o => o.tag == "shu01"), r => Assert.True(r.transform.position.x < block.transform.position.x));
 		// Level 4: glue on both sides holds the rats back, then lets them reach the block in a crowd.
 		Run("scene 4", "wait 1", "press ok", Slot(2.05f), "tap TDRL");
