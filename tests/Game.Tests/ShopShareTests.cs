@@ -31,8 +31,9 @@ public class ShopShareTests : Play
 			for (int k = 1; k <= 5; k++)
 			{
 				AndroidJavaObject.PayAnswer = k.ToString();
-				var b = GUI.LastFrame.Where(e => e.Is("goumai")).ElementAt(k - 1);   // a click at its drawn centre
-				Run($"click {b.Rect.x + b.Rect.width / 2:F0} {b.Rect.y + b.Rect.height / 2:F0}", "frames 1");
+				var b = GUI.LastFrame.Where(e => e.Is("goumai")).ElementAt(k - 1);
+				ClickButton(e => e == b);   // a click at its drawn centre
+				Run("frames 1");
 				coins += addCoins[k - 1];
 				gems += addGems[k - 1];
 				Assert.Equal(coins, PlayerPrefs.GetInt("goldcoin"));

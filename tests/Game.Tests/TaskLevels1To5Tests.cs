@@ -26,11 +26,7 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	/// <summary>The middle button on a tile's item: its upgrade in one press (a double tap hangs on the wall clock).</summary>
-	static string Upgrade(string tile)
-	{
-		var p = Camera.main.WorldToScreenPoint(GameObject.Find(tile).transform.position);
-		return $"click {p.x:F0} {Screen.height - p.y:F0} 2";
-	}
+	static string Upgrade(string tile) => TapAt(tile) + " 2";
 
 	// The stone block is the wooden one made stronger: it turns the rats back, a life a rat, and
 	// slides away once they are spent.
