@@ -122,6 +122,9 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
 			// The contents are laid out in viewRect's coordinates: its top-left shows at position's.
+			// As in Unity, the scroll position stays within the contents: 0 up to how far viewRect outgrows position.
+			scrollPosition = new Vector2(Math.Clamp(scrollPosition.x, 0, Math.Max(0, viewRect.width - position.width)),
+				Math.Clamp(scrollPosition.y, 0, Math.Max(0, viewRect.height - position.height)));
 			Push(new Vector2(position.x - scrollPosition.x - viewRect.x, position.y - scrollPosition.y - viewRect.y), position);
 			return scrollPosition;
 		}

@@ -73,6 +73,11 @@ public class EndlessTests : Play
 		float top = Drawn("HelpMonsterPage").Rect.y;
 		Run("touch 240 550 240 500");
 		Assert.True(Drawn("HelpMonsterPage").Rect.y < top - 100);
+		// A long swipe stops with the page's bottom at the view's (1.32h - 0.74h below its top), and one back at its top.
+		Run("touch 240 700 240 200");
+		Assert.Equal(top - Screen.height * 0.58f, Drawn("HelpMonsterPage").Rect.y, 1);
+		Run("touch 240 200 240 700");
+		Assert.Equal(top, Drawn("HelpMonsterPage").Rect.y, 1);
 		Run("press close");
 		Assert.Equal(0, Help009.window);
 		Assert.Equal(1f, Time.timeScale);
