@@ -571,12 +571,15 @@ public class Bbaishu : MonoBehaviour {
     }
     
      /// <summary>
-     /// Runs on every destroy, including scene unload, so counters move then too.
+     /// Runs on every destroy, including scene unload; kill counters move only when health is gone.
      /// </summary>
      void    OnDestroy()
     {
-        GameProgress.killamount++;
-        taskJB.killboss++;
+        if (live < 1)
+        {
+            GameProgress.killamount++;
+            taskJB.killboss++;
+        }
         shuamt.amount--;
         shuamt.bossamt--;
     }
