@@ -20,6 +20,7 @@ public class Bbaishu02 : MonoBehaviour {
 	public Texture live01;
 	public Texture live02;
 	private Vector3 pos =new Vector3(0,0,0);
+	private int pauses = 0;
 	
 	
 	public enum State{
@@ -80,6 +81,7 @@ public class Bbaishu02 : MonoBehaviour {
 		
 		
 		float move =Speed * Time.deltaTime;
+		if (move<0) move=0;
 		transform.Translate(curDir*move);
 	}
 	void OnTriggerEnter(Collider otherObject){
@@ -318,14 +320,17 @@ public class Bbaishu02 : MonoBehaviour {
 	
 	/// <summary>
 	/// Each obstacle hit starts its own copy, and each copy takes 9 off and later gives 9 back, so
-	/// overlapping pauses stack and only the last copy to finish leaves the speed where it began.
+	/// overlapping pauses stack, the move is held at 0 meanwhile, and only the last copy to finish
+	/// leaves the speed where it began and the enemy walking.
 	/// With no slowdown active, a single copy stops the enemy for 1 second.
 	/// </summary>
 	IEnumerator speed(){
+		pauses++;
 		Speed +=-9.0f;
 		yield return new WaitForSeconds (1.0f);
 		Speed +=9.0f;
-		state=State.Walking;
+		pauses--;
+		if (pauses==0) state=State.Walking;
 	}
 	
 	void OnDestroy(){
