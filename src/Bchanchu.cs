@@ -101,9 +101,10 @@ public class Bchanchu : MonoBehaviour {
 			StartCoroutine(lives());
 		}
 		// Each coroutine takes exactly 6 off Speed and later puts exactly 6 back, so overlapping
-		// ones stack. Two trap hits within a second give 6 - 12 = -6, and the enemy walks
-		// backwards until the first one restores.
+		// ones stack. Two trap hits within a second give 6 - 12 = -6, which is held at a stop
+		// until the first one restores.
 		float curSpeed = Speed * Time.deltaTime;
+		if(curSpeed < 0) curSpeed = 0;
 		transform.Translate(curDir * curSpeed);
 	}
 	void OnTriggerEnter(Collider otherObject)
