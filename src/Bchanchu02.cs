@@ -83,6 +83,7 @@ public class Bchanchu02 : MonoBehaviour {
 		// Movement scales with frame time, so the enemy covers Speed units per second whatever the
 		// frame rate. At the base speed of 6 it moves 6 units a second.
 		float distance = Speed * Time.deltaTime;
+		if(distance < 0) distance = 0;
 		transform.Translate (curDir * distance);	//移动	
 	}
 	void OnTriggerEnter(Collider otherObject) {
