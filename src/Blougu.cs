@@ -495,10 +495,13 @@ public class Blougu : MonoBehaviour
 
     void OnDestroy()
     {
-        // Runs on any destruction of the object, including scene unload, so the kill counts and
-        // the alive counters are updated then as well.
-        GameProgress.killamount++;
-        taskJB.killboss++;
+        // Runs on any destruction of the object, including scene unload. The alive counters are
+        // updated then as well, but the kill counts only when live has dropped below 1.
+        if (live < 1)
+        {
+            GameProgress.killamount++;
+            taskJB.killboss++;
+        }
         shuamt.bossamt += -1;
         shuamt.amount += -1;
     }
