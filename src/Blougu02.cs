@@ -14,6 +14,8 @@ public class Blougu02 : MonoBehaviour {
 	/// this value, so every change needs its matching undo.
 	/// </summary>
 	private float Speed = 10f;
+	// Speed held back while a block pins Speed at 0, given back when the block is left.
+	float heldSpeed;
 	float maxP = 1f;
 
 	public Vector3 curDir;
@@ -116,7 +118,8 @@ public class Blougu02 : MonoBehaviour {
 	void OnTriggerStay(Collider otherObject){
 		if(otherObject.tag == "shikuai"){
 			// Runs every physics step while touching the block, so Speed stays pinned at 0 even if
-			// a coroutine or skill adds to it meanwhile.
+			// a coroutine or skill adds to it meanwhile; such changes are kept in heldSpeed.
+			heldSpeed += Speed;
 			Speed =0f;
 			fire =true;
 			state = State.Breaking;
@@ -445,10 +448,10 @@ public class Blougu02 : MonoBehaviour {
 			
 		if(otherObject.tag == "shikuai"){
 				AttackSound.Stop ();
-				// Adds 10 instead of setting a value, so this only undoes the stop if Speed was 10
-				// when the block was entered; any slow or boost active at that moment is lost or
-				// doubled.
-				Speed +=10;
+				// Gives back the speed held while blocked, including any slow, boost or halt
+				// change made during the stop, so the matching undos still balance.
+				Speed +=heldSpeed;
+				heldSpeed = 0f;
 				fire =false;
 					state = State.Walking;
 			}
