@@ -232,6 +232,8 @@ public Texture upup02;
 			// needed, matching the 40 taken in de.
 			if ( Input.GetMouseButtonDown (2) && state != State.initial  && state!=State.levelUp&& state!=State.sleep)
 			{
+				Vector3 gibPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+				if (transform.position.x-12<gibPos.x && gibPos.x<transform.position.x+12 && transform.position.y-12<gibPos.y && gibPos.y<transform.position.y+12){
 				Instantiate(clickfx,effectAnchor.transform.position,Quaternion.identity);
 				gameObject.animation.Play("close");
 				if(GameProgress.goldcoin>39){
@@ -245,6 +247,7 @@ public Texture upup02;
 				// Without enough coins, this only raises the prompt flag; the prompt itself is
 				// drawn in OnGUI.
 				czts=true;
+				}
 				}
 			}
 		
@@ -676,6 +679,8 @@ public Texture upup02;
 		/// returns to initial afterwards; any other returns to open.
 		/// </summary>
 		public void sleepEBoss(){
+		star=0f;
+		time1=0f;
 		if(state == State.initial){
 		state = State.sleep;
 		StartCoroutine(sleep4());}
@@ -688,6 +693,8 @@ public Texture upup02;
 		/// Same as sleepEBoss, but with a 25 second sleep and the fxwang effect.
 		/// </summary>
 		public void sleepE(){
+		star=0f;
+		time1=0f;
 		if(state == State.initial){
 		state = State.sleep;
 		StartCoroutine(sleep2());}
