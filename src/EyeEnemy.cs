@@ -121,8 +121,10 @@ public class EyeEnemy : MonoBehaviour {
 				time1+=0.1f;	
 			}	
 			if(time1>0.3f){
-				state = State.close;
-				transform.GetComponent<Animation>().Play("close");
+				if(state == State.fire){
+					state = State.close;
+					transform.GetComponent<Animation>().Play("close");
+				}
 				time1 =0;
 				star = 0;
 			}
@@ -215,7 +217,7 @@ public class EyeEnemy : MonoBehaviour {
 		// Upgrade costs 40 coins and needs at least 40 (JB > 39). It is blocked before a direction
 		// is chosen and while an upgrade is already under way. levelUp stays set until de destroys
 		// this object, so one eye cannot be charged twice.
-		if (Input.GetMouseButtonDown (2) && taskJB.JB>39 && state != State.initial && state != State.levelUp) {
+		if (Input.GetMouseButtonDown (2) && taskJB.JB>39 && state != State.initial && state != State.levelUp && fangxiang != 0) {
 			Vector3 mousePos = Camera.main .ScreenToWorldPoint (Input .mousePosition);
 			if(transform.position .x -12<mousePos.x){
 				if(mousePos.x<transform.position.x +12){
@@ -257,7 +259,7 @@ public class EyeEnemy : MonoBehaviour {
 						if(tPos.y<transform.position.y +12){
 							if(i ==1 &&touch.phase  == TouchPhase.Began){
 								t2 = DateTime.Now; 
-								if (t2 - t1 < new TimeSpan (0, 0, 0, 0, 500)&& taskJB.JB>39 && state != State.initial && state != State.levelUp) { 
+								if (t2 - t1 < new TimeSpan (0, 0, 0, 0, 500)&& taskJB.JB>39 && state != State.initial && state != State.levelUp && fangxiang != 0) { 
 									Instantiate (levelUpEffect, effectPoint.transform .position ,Quaternion .identity );
 									state = State.levelUp;
 									StartCoroutine (de());
