@@ -12,6 +12,7 @@ public class Firecracker : MonoBehaviour {
 	public GameObject fire,ExplosionEffect;
 	private float xx,next; 
 	public Texture dianji,dianji02;
+	private bool exploded;
 	 GameObject sound;
 
 	// Use this for initialization
@@ -92,8 +93,9 @@ public class Firecracker : MonoBehaviour {
 			// A click inside a 24 by 24 world-unit box centred on the firecracker sets it off.
 			// Only x and y are compared.
 			if(transform.position.x-12f < Mouse.x && Mouse.x<transform.position.x+12f
-				&& transform.position.y-12f < Mouse.y && Mouse.y<transform.position.y+12f)
+				&& transform.position.y-12f < Mouse.y && Mouse.y<transform.position.y+12f && !exploded)
 			{
+			exploded = true;
 			Instantiate (ExplosionEffect, ExplosionPoint.transform.position, ExplosionPoint.transform.rotation);
 			StartCoroutine (baozha());
 			}
