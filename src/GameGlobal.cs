@@ -37,8 +37,9 @@ public class GameGlobal : MonoBehaviour {
 		
 		 {
 			
-			// x stays 0, so once the game has run over one second both counters reset every frame.
+			// x marks the last reset, so both counters reset once per second.
 			if(Time.realtimeSinceStartup>x+1f){
+				x=Time.realtimeSinceStartup;
 				wang=0;
 				chongqian=0;
 			}
