@@ -108,13 +108,10 @@ public class GameProgress : MonoBehaviour
 	/// </summary>
 	void Start ()
 	{
-		// Kill counters are static, so this sum holds the chunks banked by the previous run of
-		// this component during the same app session, read before the fields are cleared below. A
-		// fresh launch gives 0. Update relies on this value for the level-11+ rule.
-		TotalKills = kill1 + kill2 + kill31 + kill32 + kill33 + kill41 + kill42 + kill43 + kill51 + kill52 + kill53
-			+ kill61 + kill62 + kill63 + kill64 + kill71 + kill72 + kill73 + kill74 + kill81 + kill82 + kill83 + kill84 + kill91 + kill92 + kill93 + kill94 + kill101;
-
+		// Kill counters are static and outlive a run, so TotalKills is cleared with them and the
+		// level-11+ rule counts kills from the start of this run, as killamount does.
 		killamount = 0;
+		TotalKills = 0;
 		kill1 = 0;
 		kill2 = 0;
 		kill31 = 0;
