@@ -11,6 +11,7 @@ public class PictureCarousel : MonoBehaviour {
 	void Start () {
 		// The content is one screen wide per picture, so picture i starts at x = i * Screen.width.
 		rcList_ = new Rect(0, 0, Screen.width * pics_.Length, Screen.height);
+		rcItem_ = new Rect(0, 0, Screen.width, Screen.height);
 	}
 	
 	// Update is called once per frame
