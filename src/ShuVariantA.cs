@@ -33,6 +33,7 @@ public class ShuVariantA : MonoBehaviour {
 	public State state=State.walk;
 
 	public float DQlives=1;
+	private bool escaped=false;//到达出口后移除，不计击杀
 
 	// Use this for initialization
 	void Start () {
@@ -145,8 +146,10 @@ public class ShuVariantA : MonoBehaviour {
 			// match it afterwards.
 			curDir = Vector3.forward;
 			taskJB.lives+=-1;
+			escaped=true;
 		}
 		if (otherObject.tag == "des") {
+			escaped=true;
 			Destroy(this.gameObject);
 		}
 		
@@ -582,9 +585,12 @@ public class ShuVariantA : MonoBehaviour {
 	}
 	void OnDestroy()
 	{
-		// This runs on every removal of this object, whichever path caused it, so killamt rises
-		// each time.
+		// This runs on every removal of this object, whichever path caused it. killamt rises
+		// only when the mouse did not escape through the exit or lives trigger.
 		shuamt.amount+=-1;
-		taskJB.killamt++;
+		if(!escaped)
+		{
+			taskJB.killamt++;
+		}
 	}
 }
