@@ -101,14 +101,13 @@ attackAudio.volume = (float)audio00.EffectVolume;
 
 
 if(PauseState.st==1){
-pauseOffset=-12;
+pauseOffset=-Speed;
 }
 if(PauseState.st==0){
 pauseOffset=0;
 }
-		// Pausing adds -12 to Speed; with base Speed 7 that gives -5, which is clamped to 0, so
-		// the enemy stands still. If Speed has been raised by speedskill (7+5=12), the total is
-		// exactly 0, but a second speedskill (17) lets it keep moving at 5 while paused.
+		// Pausing subtracts the current Speed, so the total is 0 and the enemy stands still
+		// however many speedskill buffs it has received.
 		currentSpeed=Speed+pauseOffset;
 		if(currentSpeed <0){
 		currentSpeed=0;
