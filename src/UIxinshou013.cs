@@ -544,8 +544,8 @@ public class UIxinshou013 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(Screen.width/7*1.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel30);
 		GUI.DrawTexture(new Rect(Screen.width/7*2.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel40);
 		GUI.DrawTexture(new Rect(Screen.width/7*3.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel10);
-		GUI.DrawTexture(new Rect(Screen.width/7*4.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel55);
-		GUI.DrawTexture(new Rect(Screen.width/7*5.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel60);
+		GUI.DrawTexture(new Rect(Screen.width/7*4.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel60);
+		GUI.DrawTexture(new Rect(Screen.width/7*5.1f,Screen.height-Screen.height/45f,Screen.width/7*0.9f,Screen.height/45f),CostLabel55);
 
 		GUI.Label(new Rect(Screen.width/1.25f,Screen.height/5.8f,120, 40),""+taskJB.lives.ToString(),style3);
 		GUI.DrawTexture(new Rect(Screen.width/2.2f, 5, Screen.width/10f, Screen.width/10f),	zhong);			
