@@ -370,10 +370,10 @@ public class UIxinshou014 : MonoBehaviour
             EffectCount += -1;
             qps = false;
         }
-        // Placement is blocked while either menu is open and while Help010.help is 1 or 2. The
+        // Placement is blocked while any menu or window is open and while Help010.help is 1 or 2. The
         // mouse press that selects a slot therefore cannot be taken as a placement while a help
         // step runs.
-        if (showwindow == false && tawindow == false && Help010.help != 1 && Help010.help !=2)
+        if (showwindow == false && tawindow == false && quit == false && audiowindow == false && Help010.help != 1 && Help010.help !=2)
         {
             
 
