@@ -634,6 +634,8 @@ if(EffectCount>0){
 		if(showwindow==false && EffectCount>0 && GUI.Button(new Rect(Screen.width/3.25f,Screen.height/8.3f,Screen.width/9.2f,Screen.width/6.2f),string.Empty)	)
 			{			
 					qps=true;
+					jz=false;
+					dq=false;
 					GoosePlacing=false;
 					GemPlacing=false;
 					BrickPlacing=false;
