@@ -278,7 +278,7 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 			}	
 			
 			// Placement clicks are ignored while the pause menu or intro is open.
-			if(showwindow==false && tawindow==false)
+			if(showwindow==false && tawindow==false && quit==false && audiowindow==false)
 			{
 				if (ClipPlacing && Input.GetMouseButtonDown(0))
 				{
@@ -504,7 +504,7 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 		// The share window stays hidden while the quit dialog is open.
 		if (capture && quit==false) 
 		{ 
-			 GUI.Window (0, new Rect (0, 0,Screen.width, Screen.height), DoCaptureWindow,string.Empty); 
+			 GUI.Window (5, new Rect (0, 0,Screen.width, Screen.height), DoCaptureWindow,string.Empty); 
 		}
 		
 			if(ClipPlacing)
@@ -531,20 +531,20 @@ if(tawindow==false &&taskwindow==false &&PauseState.Flag==0)
 			GUI.Label(new Rect(Screen.width/2.35f,Screen.width/10f,220,40), ""+ second2.ToString()+second1.ToString()+":"+HundredthsDigit.ToString()+TenthsDigit.ToString(),style2);
 			if(killwindow)
 		{
-			GUI.Window (0,new Rect (0,0,Screen.width,Screen.height),DokillWindow, string.Empty);		
+			GUI.Window (3,new Rect (0,0,Screen.width,Screen.height),DokillWindow, string.Empty);		
 		}
 		
 			if (taskwindow)
 		{
-			GUI.Window (0,new Rect (0,posy2,Screen.width,scaley2),DotaskWindow, string.Empty);		
+			GUI.Window (4,new Rect (0,posy2,Screen.width,scaley2),DotaskWindow, string.Empty);		
 		}
 		if(quit == true)
 		{
-	 		 GUI.Window (0, new Rect (-5,Screen.height / 3.5f,Screen.width+10,Screen.width /1.8f), DoQuitWindow, string.Empty);		
+	 		 GUI.Window (1, new Rect (-5,Screen.height / 3.5f,Screen.width+10,Screen.width /1.8f), DoQuitWindow, string.Empty);		
 		    }
 		if(audiowindow == true)
 		{
-	 		 GUI.Window (0, new Rect (-5,Screen.height / 3.5f,Screen.width+10,Screen.width /1.8f), DoAudioWindow, string.Empty);		
+	 		 GUI.Window (2, new Rect (-5,Screen.height / 3.5f,Screen.width+10,Screen.width /1.8f), DoAudioWindow, string.Empty);		
 		    }
 			
 			// The pause button does nothing while the intro, defeat or result window is open.
