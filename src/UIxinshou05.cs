@@ -213,7 +213,7 @@ public class UIxinshou05 : MonoBehaviour
 	 
 
 	
-					if (showwindow==false && tawindow ==false) {
+					if (showwindow==false && tawindow ==false && quit==false && audiowindow==false && taskwindow==false && killwindow==false) {
 								if (FirecrackerArmed&&Input.GetMouseButtonDown(0))
 								{
 										Vector3 v=camera.ScreenToWorldPoint(Input.mousePosition);
