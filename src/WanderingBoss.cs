@@ -15,6 +15,7 @@ public class WanderingBoss : MonoBehaviour {
 	float currentSpeed;
 	float pauseOffset;
 	float Speed2;
+	bool speedBoosted;
 	
 	public GameObject deathSpawnPrefab;
 	public GameObject siwang;
@@ -151,9 +152,10 @@ public class WanderingBoss : MonoBehaviour {
 			Instantiate(hitEffect,transform.position,  Quaternion.identity);
 		}   
 		if(otherObject.tag=="speedskill"){
-			// A speed boost applies only while below 11, so a boss already boosted or enraged does
-			// not stack further boosts.
-			if(currentSpeed<11){
+			// A speed boost applies only once and not after the enrage, so a boss already boosted or
+			// enraged does not stack further boosts.
+			if(!speedBoosted&&Speed2==0){
+				speedBoosted=true;
 				Speed+=5;
 				Instantiate(bfspeed, effectAnchor.transform.position,  Quaternion.identity);
 			}
