@@ -51,10 +51,9 @@ public class WanderingCreature : MonoBehaviour {
 		if(curDir == Vector3.down){
 			GetComponent<aniSprite>().PlayAnimation(5, 4, 0, 3, 5, 8, 0);
 		}
-	// While PauseState.st is 1 the offset is -6, so with the base Speed of 5 the step is 5 - 6 =
-	// -1 and the creature drifts slowly backwards.
+	// While PauseState.st is 1 the offset cancels Speed, so the creature stands still.
 	if(PauseState.st == 1){
-		pauseOffset = -6;
+		pauseOffset = -Speed;
 		}
 		if(PauseState.st==0){
 			pauseOffset = 0;
