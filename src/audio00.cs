@@ -130,5 +130,6 @@ public class audio00 : MonoBehaviour
         LevelClearAltSound.volume = (float)audio00.EffectVolume;
         start.volume = (float)audio00.EffectVolume;
         paizhao.volume = (float)audio00.EffectVolume;
+        fangzhi.volume = (float)audio00.EffectVolume;
 	}
 }
