@@ -32,6 +32,7 @@ public enum State { Active, Dormant, Broken };
 	public Texture live02;
 	private float fireRate = 4f;
 	private float nextFire = 7f;
+	private bool fzRunning = false;
 	Vector3  xyz;
 	/// <summary>
 	/// Start value of 18 must match the divisor in OnGUI, or the health bar will be drawn at the
@@ -148,9 +149,13 @@ public enum State { Active, Dormant, Broken };
 						bullet.curDir = curDir;
 					}
 					
-					// fz is started only from the Active branch, and once it runs the state leaves
-					// Active for 31 seconds, so only one fz is running at a time.
-					StartCoroutine ("fz");
+					// fz is started only from the Active branch, and only when no fz is already
+					// running, so only one fz is running at a time.
+					if (!fzRunning)
+					{
+						fzRunning = true;
+						StartCoroutine ("fz");
+					}
 					
    
 				}
@@ -556,7 +561,7 @@ public enum State { Active, Dormant, Broken };
 	 IEnumerator fz()	
 	{
 			// If speed() puts the boss back into Active during the Dormant wait, Update can fire
-			// again and start a second fz.
+			// again, but no second fz starts while this one runs.
 			if(state == State.Active)
 			{
 			yield return new WaitForSeconds(16f);
@@ -565,6 +570,7 @@ public enum State { Active, Dormant, Broken };
 			state = State.Active;
 			currentP2 = UnityEngine.Random.Range (minP,maxP);
 			}
+			fzRunning = false;
 			
 	}
 
