@@ -163,6 +163,8 @@ public class eee01 : MonoBehaviour {
 	/// aimed.
 	/// </summary>
 	public void sleepEBoss(){
+		star=0;
+		time1=0;
 		state=State.sleep;
 			gameObject.animation.Play("close");
 		StartCoroutine(sleep3());
@@ -172,6 +174,8 @@ public class eee01 : MonoBehaviour {
 	/// return; an aimed one wakes into open.
 	/// </summary>
 	public void sleepE(){
+		star=0;
+		time1=0;
 		if(state==State.initial){
 			state=State.sleep;
 			gameObject.animation.Play("close");
