@@ -296,6 +296,8 @@ public class eeelevel : MonoBehaviour {
 	/// </summary>
 	public void sleepEBoss(){
 		state = State.sleep;
+		star = 0;
+		time1 = 0;
 		StartCoroutine(sleep3());
 		StartCoroutine(wang2());
 	}
@@ -305,6 +307,8 @@ public class eeelevel : MonoBehaviour {
 	/// </summary>
 	public void sleepE(){
 		state = State.sleep;
+		star = 0;
+		time1 = 0;
 		StartCoroutine(sleep());
 		StartCoroutine(wang());
 	}
