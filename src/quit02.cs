@@ -19,6 +19,7 @@ public class quit02 : MonoBehaviour {
 		sound = GameObject.Find("sound");
 		PHB= GameObject.Find("Main Camera");	
 		close=0;
+		quitWindowRequest=0;
 		over=0;
 	}
 	void Update () {
@@ -42,9 +43,9 @@ public class quit02 : MonoBehaviour {
 
 
 	 if(killwindow){
-	// This uses the same window ID 0 as the pause window. When both flags are set, the two calls
-	// share one ID in the same frame.
-	GUI.Window (0, new Rect(0,0 , Screen.width,Screen.height), DokillWindow, "");} 
+	// This uses window ID 1, distinct from the pause window's ID 0, so both calls can be made
+	// in the same frame.
+	GUI.Window (1, new Rect(0,0 , Screen.width,Screen.height), DokillWindow, "");} 
 	}
 
 
