@@ -9,6 +9,8 @@ using System.Collections;
 public class Blougu : MonoBehaviour
 {
     private float Speed = 8f;
+    // Speed held back while a block pins Speed at 0, given back when the block is left.
+    private float heldSpeed;
     private float minP;
     private float maxP = 1f;
     public float currentP;
@@ -107,6 +109,7 @@ public class Blougu : MonoBehaviour
 
         }
         var thisMovement = Speed * Time.deltaTime;
+        if (thisMovement < 0) thisMovement = 0;
         transform.Translate(curDir * thisMovement);
 
         if (fire && Time.time > nextFire)
@@ -124,9 +127,10 @@ public class Blougu : MonoBehaviour
     void OnTriggerStay(Collider otherObject)
     {
         // Runs every frame while touching the obstacle, so Speed is held at 0 even if something
-        // else changes it meanwhile.
+        // else changes it meanwhile; such changes are kept in heldSpeed.
         if (otherObject.tag == "shikuai")
         {
+            heldSpeed += Speed;
             Speed = 0;
             fire = true;
             state = State.Broken;
@@ -461,9 +465,9 @@ public class Blougu : MonoBehaviour
         }
         if (otherObject.tag == "shikuai")
         {
-            // Adds back 8 whatever Speed was before contact. Buffs or slows gained earlier are not
-            // restored, and the result is 8 after leaving.
-            Speed += 8;
+            // Gives back the speed held while blocked, so buffs and slows still balance.
+            Speed += heldSpeed;
+            heldSpeed = 0;
             fire = false;
             AttackAudio.Stop();
             state = State.Moving;

@@ -111,6 +111,7 @@ public class Blougu02 : MonoBehaviour {
 		
 				
 		float distanceThisFrame = Speed * Time.deltaTime;
+		if(distanceThisFrame<0) distanceThisFrame=0;
 		transform.Translate(curDir*distanceThisFrame);
 			}
 

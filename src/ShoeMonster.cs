@@ -100,6 +100,7 @@ public class ShoeMonster : MonoBehaviour
 		// Effective speed is Speed + Speed2. Base 12 plus the 8 from the burst gives 20 units per
 		// second; a stun takes 12 off, so 0 before the burst and 8 after it.
 		this.currentSpeed = this.Speed + this.Speed2;
+		if (this.currentSpeed < 0f) this.currentSpeed = 0f;
 		float d = this.currentSpeed * Time.deltaTime;
 		base.transform.Translate(this.curDir * d);
 	}

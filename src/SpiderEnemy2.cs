@@ -98,6 +98,7 @@ public class SpiderEnemy2 : MonoBehaviour {
 		// Movement is per second: at Speed 9 and 0.02 s per frame the spider moves 0.18 units
 		// along curDir.
 		float Distance = Speed * Time.deltaTime;
+		if(Distance<0) Distance=0;
 		transform.Translate(curDir * Distance);
 
 

@@ -126,6 +126,7 @@ public enum State { Active, Dormant, Broken };
 		}
 		
         float distance = Speed * Time.deltaTime;
+        if (distance < 0) distance = 0;
         transform.Translate(curDir * distance);
         if (state == State.Active)
 				if (Time.time > nextFire) {
@@ -585,7 +586,7 @@ public enum State { Active, Dormant, Broken };
     }
 	/// <summary>
 	/// Each trap or turret hit lowers Speed by 10 for one second. With the base of 10 the boss
-	/// stops; overlapping hits or a slow zone can push Speed below zero and move it backwards.
+	/// stops; overlapping hits or a slow zone can push Speed below zero, which Update holds at a stop.
 	/// Every exit from this coroutine sets the state to Active, whatever it was before.
 	/// </summary>
 	IEnumerator speed()
