@@ -35,6 +35,7 @@ public class Bmushu : MonoBehaviour {
 	public State state;
 	private float Speed=12f;//移动速度
 	private float a;
+	private bool fzRunning;
 	float currentSpeed;
 	public Vector3 curDir;
 
@@ -131,9 +132,12 @@ public class Bmushu : MonoBehaviour {
 						d.curDir=curDir;
 					}
 				}			
-				// Every shot starts its own fz. The state stays Ready for 16 seconds after the
+				// Only the first shot starts fz. The state stays Ready for 16 seconds after the
 				// first shot, so shots keep coming every 4 seconds until then.
-				StartCoroutine(fz());
+				if(!fzRunning){
+					fzRunning=true;
+					StartCoroutine(fz());
+				}
 			}
 		}
 	}
@@ -394,6 +398,7 @@ public class Bmushu : MonoBehaviour {
 			yield return new WaitForSeconds (15f);
 			state=State.Ready;
 			currentP2 = Random.Range (minP, maxP);}
+		fzRunning=false;
 	}
 
 	
