@@ -98,10 +98,9 @@ public class Bmushu : MonoBehaviour {
 		}
 	
 
-		// While paused, a is -10, which gives 12 - 10 = 2 units per second. When stunned as well,
-		// the speed is 2 - 10 = -8, and the clamp below holds it at 0.
+		// While paused, a cancels Speed, so the boss stands still.
 		if(PauseState.st==1){
-			a=-10;		
+			a=-Speed;		
 		}
 		if(PauseState.st==0){
 			a=0;		
