@@ -137,6 +137,7 @@ public class mushu01 : MonoBehaviour
 		}
 		if (otherObject.tag == "des")
 		{
+			this.escaped = true;
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 		if (otherObject.tag == "ciwei")
@@ -539,15 +540,20 @@ public class mushu01 : MonoBehaviour
 
 	/// <summary>
 	/// Runs on every removal path, including "des" cleanup and scene unload, so each of these
-	/// counts as a kill and lowers the live count.
+	/// lowers the live count; all but a rat that escaped through "des" count as a kill.
 	/// </summary>
 	private void OnDestroy()
 	{
-		taskJB.killamt++;
+		if (!this.escaped)
+		{
+			taskJB.killamt++;
+		}
 		shuamt.amount += -1;
 	}
 
 	private float Speed = 7f;
+
+	private bool escaped;
 
 	private float a;
 
