@@ -25,6 +25,7 @@ public class PlacedCard : MonoBehaviour {
 	float xx;
 	public Texture dianji;
 	float next;
+	bool exploded;
 	GameObject sound;
 	// Use this for initialization
 
@@ -98,7 +99,8 @@ public class PlacedCard : MonoBehaviour {
 			if(transform.position.x-12<pos.x){
 				if(pos.x<transform.position.x+12){
 					if(transform.position.y-12<pos.y){
-						if(pos.y<transform.position.y+12){
+						if(pos.y<transform.position.y+12&&!exploded){
+							exploded=true;
 							StartCoroutine(baozha());
 						}
 					}
