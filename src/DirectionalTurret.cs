@@ -165,8 +165,10 @@ public Texture upup02;
 			time1+=0.1f;
 		}
 		if(time1>0.3f){
-			state=State.close;
-			gameObject.animation.Play("close");//播放一段动画
+			if(state==State.fire){
+				state=State.close;
+				gameObject.animation.Play("close");//播放一段动画
+			}
 			time1=0f;
 			star=0f;
 			}

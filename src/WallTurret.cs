@@ -181,8 +181,11 @@ public class WallTurret : MonoBehaviour
             {
                 // Setting state to close here is what leaves the fire state. The reopen timer
                 // below runs in the same frame, so time2 starts counting right away.
-                state = State.close;
-                gameObject.animation.Play("close");
+                if (state == State.fire)
+                {
+                    state = State.close;
+                    gameObject.animation.Play("close");
+                }
                 time1 = 0;
                 star = 0;
             }
