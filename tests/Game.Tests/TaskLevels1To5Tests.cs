@@ -137,6 +137,15 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	[Fact]
+	public void RatsThatEscapeCostLivesAndAreNotCountedAsKills()
+	{
+		Run("scene 4", "wait 1", "press ok", "wait 30");
+		Assert.True(Logged("destroyed: ShuVariantA"));
+		Assert.True(taskJB.lives < 10, "lives " + taskJB.lives);
+		Assert.Equal(0, taskJB.killamt);
+	}
+
+	[Fact]
 	public void ResultGivesStarsFromKillsAndUnlocksTheNextLevelOnlyWithAStar()
 	{
 		foreach (var kills in new[] { 119, 120 })
