@@ -107,6 +107,15 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	[Fact]
+	public void FirecrackerTappedTwiceGoesOffOnce()
+	{
+		Run("scene 5", "wait 1", "press ok", Slot(4.05f), "tap TDRL", "wait 1");
+		Run(TapAt("TDRL"), TapAt("TDRL"), "wait 1");
+		Assert.Single(Host.Log, l => l.Contains("made: ExplosionEffect"));
+		Assert.Equal(4, Host.Log.Count(l => l.Contains("made: projectile ")));
+	}
+
+	[Fact]
 	public void LevelTwosBlockStepLeftOpenDoesNotHoldPlayInLevelThree()
 	{
 		Run("scene 2", "wait 1", "press ok", "scene 3", "wait 1", "press ok", Slot(3.05f), "tap TDRL", "wait 0.5");
