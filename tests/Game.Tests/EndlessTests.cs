@@ -26,6 +26,19 @@ public class EndlessTests : Play
 	}
 
 	[Fact]
+	public void UpgradingATurretUpgradesThatOneOnly()
+	{
+		foreach (var tile in new[] { "TDRL", "TDURD" })
+		{
+			ClickButton(e => e.Rect.x > 130 && e.Rect.x < 150 && e.Rect.y + e.Rect.height >= Screen.height);
+			Run("tap " + tile, "press right", "wait 1");
+		}
+		Run("click 198 400 2", "wait 0.5");   // the middle button on TDRL's turret
+		Assert.Single(Host.Log, l => l.Contains("made: eeelevel"));
+		Assert.Equal(680, GameProgress.goldcoin);
+	}
+
+	[Fact]
 	public void FiftyKillsGiveTitleTwoAndItsReward()
 	{
 		GameProgress.killamount = 50;
