@@ -74,14 +74,14 @@ public class quit : MonoBehaviour {
 
         if (exit || ExitFlag == 1)
         {
-            // Both windows use id 0. If both flags are set at once, the game-over window is drawn
+            // The game-over window uses id 1. If both flags are set at once, it is drawn
             // on top.
             GUI.Window(0, new Rect(0, Screen.height / 3.5F, Screen.width, Screen.width / 1.8f), DoQuitWindow, string.Empty);
         }
 
         if (killwindow)
         {
-            GUI.Window(0, new Rect(0, 0, Screen.width, Screen.height), DokillWindow, string.Empty);
+            GUI.Window(1, new Rect(0, 0, Screen.width, Screen.height), DokillWindow, string.Empty);
         }
     }
 
