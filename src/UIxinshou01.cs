@@ -280,7 +280,7 @@ public class UIxinshou01 : MonoBehaviour {
 			st3=1;
 		}
 		
-		if(!showwindow && !tawindow && Help001.help!=9){
+		if(!showwindow && !tawindow && !quit && !audiowindow && Help001.help!=9){
 			if (ClampMode && Input.GetMouseButtonDown(0)) {
 			
 				// The click point is cast at z=0 along +z for 2 units. Only an object within that

@@ -362,7 +362,7 @@ public class UIxinshou010 : MonoBehaviour
 
 		#region 场景交互
 
-		if (!showwindow && !tawindow && jxs) { 
+		if (!showwindow && !tawindow && !quit && !audiowindow && jxs) { 
 			if (Input.GetMouseButtonDown (0)) { 
 				Vector3 ray = (gameObject.camera as Camera).ScreenToWorldPoint (Input.mousePosition); 
 				ray.z = 0.0f; 
@@ -388,7 +388,7 @@ public class UIxinshou010 : MonoBehaviour
 
 
 
-		if (!showwindow && !tawindow) { 
+		if (!showwindow && !tawindow && !quit && !audiowindow) { 
 			// Item placement and the item bar stay locked while Help010.help is from 1 to 5.
 			if(Help010.help < 1 || Help010.help > 5){
 					if (ciwei) { 

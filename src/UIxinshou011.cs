@@ -211,7 +211,7 @@ public Transform rightSpawn;
 				cardCount+=-1;
 				qps=false;
 }
-		if(!showwindow&&!tawindow){
+		if(!showwindow&&!tawindow&&!quit&&!audiowindow){
       if(ciwei){
             if (Input.GetMouseButtonDown(0)){ 
                    Vector3 v3 = camera.ScreenToWorldPoint (Input.mousePosition);

@@ -322,7 +322,7 @@ public class UIxinshou012 : MonoBehaviour {
 			// Placing the armed bonus card. The ray starts at the touched world point with z set
 			// to 0 and reaches 2 units along +z, so only colliders in that band can be hit. The
 			// card takes the hit object's x and y at z -3, and the hit object is left where it is.
-			if(!showwindow && !tawindow && szsh)
+			if(!showwindow && !tawindow && !quit && !audiowindow && szsh)
 			{
 				if(Input.GetMouseButton(0))
 				{
@@ -347,7 +347,7 @@ public class UIxinshou012 : MonoBehaviour {
 			}
 		}
 		
-			if(!showwindow && !tawindow)
+			if(!showwindow && !tawindow && !quit && !audiowindow)
 			{
 				// While the tutorial waits on the card (step 1 or 2), no trap can be placed.
 				if(Help010.help != 1 && Help010.help != 2)

@@ -249,7 +249,7 @@ public class UIxinshou013 : MonoBehaviour {
 				{sound.GetComponent<audio00>().start.Play();sound.GetComponent<audio00>().guoguan.Play();start1 = 1;}}
 		}
 
-		if(showwindow==false && tawindow==false && szsh==true)
+		if(showwindow==false && tawindow==false && quit==false && audiowindow==false && szsh==true)
 		{
 			if(Input.GetMouseButton(0))
 				{
@@ -275,9 +275,9 @@ public class UIxinshou013 : MonoBehaviour {
 				}
 		}
 
-		// Bought defenders can be placed only when no menu or briefing is open and the help step
+		// Bought defenders can be placed only when no menu, window or briefing is open and the help step
 		// is neither 1 nor 2. This mirrors the gate on the buy buttons further down.
-		if(showwindow==false && tawindow==false && Help010.help !=1 && Help010.help !=2)
+		if(showwindow==false && tawindow==false && quit==false && audiowindow==false && Help010.help !=1 && Help010.help !=2)
 		{
 		if(ciwei==true)
 		{

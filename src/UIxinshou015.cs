@@ -302,8 +302,8 @@ public class UIxinshou015 : MonoBehaviour
 			EffectCount=EffectCount-1;
 			qps=false;			
 		}
-		// Placement is blocked while a menu is open and while Help010.help is 1 or 2.
-		if(showwindow==false && tawindow==false && Help010.help!=1 && Help010.help!=2){
+		// Placement is blocked while a menu or window is open and while Help010.help is 1 or 2.
+		if(showwindow==false && tawindow==false && quit==false && audiowindow==false && Help010.help!=1 && Help010.help!=2){
 				if(jz==true && Input.GetMouseButton(0)){
 			// Converts the pointer to a world point at z=0, then casts 2 units forward to find the
 			// tile under it. Placing pushes the hit tile back to z=10 or 15, out of that 2-unit

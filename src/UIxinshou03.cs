@@ -230,9 +230,9 @@ public class UIxinshou03 : MonoBehaviour {
 				}
 			}
 		}
-		// Trap placement is blocked while the pause panel or briefing is open, or while
+		// Trap placement is blocked while the pause panel, quit menu, sound window or briefing is open, or while
 		// Help003.help is 1.
-		if(!showwindow && !tawindow && Help003.help != 1){
+		if(!showwindow && !tawindow && !quit && !audiowindow && Help003.help != 1){
 			if(clipMode == true){
 				
 				if(Input.GetMouseButtonDown(0)){

@@ -239,9 +239,9 @@ public class UIxinshou04 : MonoBehaviour
 				start1 = 1;
 			}
 		}
-		if(showwindow == false && tawindow == false )
+		if(showwindow == false && tawindow == false && quit == false && audiowindow == false )
 		{
-		// Placement is ignored while the pause menu or intro is open. A miss spawns missEffect and
+		// Placement is ignored while the pause menu, quit or sound window or intro is open. A miss spawns missEffect and
 		// leaves the tool armed. A hit takes the tool's shell cost and disarms it.
 		if (clipArmed  && Input.GetMouseButtonDown (0)) 
 		{

@@ -346,7 +346,7 @@ public class UIxinshou06 : MonoBehaviour
 				this.start1 = 1f;
 			}
 		}
-		if (!this.showwindow && !this.tawindow)
+		if (!this.showwindow && !this.tawindow && !this.quit && !this.audiowindow)
 		{
 			if (this.PlaceHedgehogMode && Input.GetMouseButtonDown(0))
 			{

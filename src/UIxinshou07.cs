@@ -229,7 +229,7 @@ public class UIxinshou07 : MonoBehaviour {
 			}
 		}
 		
-		if (showwindow == false && tawindow == false) {
+		if (showwindow == false && tawindow == false && quit == false && audiowindow == false) {
 			if (SpikePlacementMode == true && Input.GetMouseButtonDown(0)) { 
 				// This uses the Camera component on this same object. The z value is forced to 0
 				// so every ray starts on one plane and looks 2 units along +z.

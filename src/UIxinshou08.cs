@@ -253,9 +253,9 @@ public class UIxinshou08 : MonoBehaviour {
 				}
 		
 		}	
-		// Placement clicks are read only while the pause menu is closed and the intro is
+		// Placement clicks are read only while the pause menu, quit and sound windows are closed and the intro is
 		// dismissed.
-		if (showwindow == false&&tawindow == false) {
+		if (showwindow == false&&tawindow == false&&quit == false&&audiowindow == false) {
 						if (jiaz && Input.GetMouseButtonDown (0)) {
 								// camera is the Camera on this component's GameObject, so
 								// placement needs the script to sit on the scene camera.

@@ -283,7 +283,7 @@ public class UIxinshou09 : MonoBehaviour {
 		}
 		// The clamp trap leaves the slot it lands on where it is. Placing it uses up one pending
 		// card, clears PauseState.Flag and moves tutorial step 4 on to 5.
-		if (!showwindow && !tawindow && jxs==true) {
+		if (!showwindow && !tawindow && !quit && !audiowindow && jxs==true) {
 			if (Input.GetMouseButtonDown (0)) {
 				Vector3 v3 = camera.ScreenToWorldPoint (Input.mousePosition);
 				v3.z = 0; 
@@ -303,7 +303,7 @@ public class UIxinshou09 : MonoBehaviour {
 					Instantiate (FailedPlaceEffect, v3, Quaternion.identity);
 			}
 		}
-		if (!showwindow && !tawindow ) {
+		if (!showwindow && !tawindow && !quit && !audiowindow ) {
 			// Tower placement and the tower buttons are disabled during tutorial steps 1 to 4.
 			if (Help09.help<1 || Help09.help>4) {
 				if (dq && Input.GetMouseButtonDown (0)) {
