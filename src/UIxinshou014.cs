@@ -793,6 +793,8 @@ public class UIxinshou014 : MonoBehaviour
             BlockPlacing = false;
             this.jiansu1 = false;
             this.ciwei = false;
+            jz = false;
+            this.dq = false;
             sound.GetComponent<audio00>().dianji.Play();
             if(Help010.help == 1)
             {
