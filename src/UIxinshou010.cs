@@ -639,7 +639,7 @@ public class UIxinshou010 : MonoBehaviour
 		// The share window is hidden while the quit window is up.
 		if (capture) { 
 			if (!quit) {
-				GUI.Window(0, new Rect(0, 0, Screen.width, Screen.height), DoCaptureWindow, "");
+				GUI.Window(1, new Rect(0, 0, Screen.width, Screen.height), DoCaptureWindow, "");
 			}
 		} 
 
@@ -687,18 +687,18 @@ public class UIxinshou010 : MonoBehaviour
 
 
 		if (killwindow) {
-			GUI.Window(0, new Rect(0,0, Screen.width, Screen.height), DokillWindow, "");
+			GUI.Window(2, new Rect(0,0, Screen.width, Screen.height), DokillWindow, "");
 		}
 			
 		if (taskwindow) {
-			GUI.Window(0, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, "");
+			GUI.Window(3, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, "");
 		}
 		
 		if (quit) {
-			GUI.Window(0, new Rect(-5, Screen.height / 3.5f, Screen.width  + 10, Screen.width / 1.8F), DoQuitWindow, "");
+			GUI.Window(4, new Rect(-5, Screen.height / 3.5f, Screen.width  + 10, Screen.width / 1.8F), DoQuitWindow, "");
 		}
 		if (audiowindow) {
-			GUI.Window(0, new Rect(-5, Screen.height / 3.5f, Screen.width  + 10, Screen.width / 1.8F), DoAudioWindow, "");
+			GUI.Window(5, new Rect(-5, Screen.height / 3.5f, Screen.width  + 10, Screen.width / 1.8F), DoAudioWindow, "");
 		}
 		//下降泡泡
 	

@@ -458,7 +458,7 @@ void OnGUI(){
 			if (capture && !quit)
 			{
 					
-				GUI.Window(0,new Rect(0,0,Screen.width,Screen.height),
+				GUI.Window(1,new Rect(0,0,Screen.width,Screen.height),
 				DoCaptureWindow,string.Empty);
 			}
 				if (qps)
@@ -498,21 +498,21 @@ void OnGUI(){
         
 if (killwindow)
 {
-		GUI.Window(0,new Rect(0,0,Screen.width,Screen.height),
+		GUI.Window(2,new Rect(0,0,Screen.width,Screen.height),
 		DokillWindow,string.Empty);
 }
 		if (taskwindow)
 {
-		GUI.Window(0,new Rect(0,posy2,Screen.width,scaley2),
+		GUI.Window(3,new Rect(0,posy2,Screen.width,scaley2),
 		DotaskWindow,string.Empty);
 }
 
 if (quit){
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),
+			GUI.Window(4,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),
 			DoQuitWindow,string.Empty);
 }
 		if (audiowindow){
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),
+			GUI.Window(5,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),
 			DoAudioWindow,string.Empty);
 
 }

@@ -620,19 +620,19 @@ public class UIxinshou012 : MonoBehaviour {
 		
 		if(killwindow)
 		{
-			GUI.Window (0,new Rect(0,0,Screen.width,Screen.height),DokillWindow,string.Empty);
+			GUI.Window (1,new Rect(0,0,Screen.width,Screen.height),DokillWindow,string.Empty);
 		}
 		if(taskwindow)
 		{
-			GUI.Window (0,new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,string.Empty);
+			GUI.Window (2,new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,string.Empty);
 		}
 		if(quit)
 		{
-			GUI.Window (0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoQuitWindow,string.Empty);
+			GUI.Window (3,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoQuitWindow,string.Empty);
 		}
 		if(audiowindow)
 		{
-			GUI.Window (0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoAudioWindow,string.Empty);
+			GUI.Window (4,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoAudioWindow,string.Empty);
 		}
 
 		// GUI.Button is evaluated before the panel checks, so the click is consumed even while

@@ -556,20 +556,20 @@ public class UIxinshou013 : MonoBehaviour {
 		// Every window here uses ID 0. Whichever window is listed later in this method is the one
 		// that receives the draw call.
 		if (killwindow == true){
-			GUI.Window(0, new Rect(0,0,Screen.width,Screen.height),DokillWindow,"");
+			GUI.Window(1, new Rect(0,0,Screen.width,Screen.height),DokillWindow,"");
 		}
 		if(taskwindow == true)
 		{ 
-			GUI.Window(0, new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,""); 
+			GUI.Window(2, new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,""); 
 		}
 		}
 		
 		if(quit == true){
-			GUI.Window(0, new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoQuitWindow,"");
+			GUI.Window(3, new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoQuitWindow,"");
 		}
 		
 			if(audiowindow == true){
-			GUI.Window(0, new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoAudioWindow,"");
+			GUI.Window(4, new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f),DoAudioWindow,"");
 		}
 		
 		// The pause toggle is ignored while the briefing, the loss window or the result window is

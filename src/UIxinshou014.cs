@@ -719,19 +719,19 @@ public class UIxinshou014 : MonoBehaviour
         // order draw on top.
         if (killwindow == true)
         {
-            GUI.Window(0, new Rect(0, 0, (float)Screen.width, (float)Screen.height), DokillWindow, "");
+            GUI.Window(1, new Rect(0, 0, (float)Screen.width, (float)Screen.height), DokillWindow, "");
         }
         if (taskwindow == true)
         {
-            GUI.Window(0, new Rect(0, posy2, (float)Screen.width, scaley2), DotaskWindow, "");
+            GUI.Window(2, new Rect(0, posy2, (float)Screen.width, scaley2), DotaskWindow, "");
         }
         if (quit == true)
         {
-            GUI.Window(0, new Rect(-5, Screen.height / (float)3.5, (float)Screen.width + 10, Screen.width / 1.8f), DoQuitWindow, "");
+            GUI.Window(3, new Rect(-5, Screen.height / (float)3.5, (float)Screen.width + 10, Screen.width / 1.8f), DoQuitWindow, "");
         }
         if (audiowindow == true)
         {
-            GUI.Window(0, new Rect(-5, Screen.height / (float)3.5, (float)Screen.width + 10, Screen.width / 1.8f), DoAudioWindow, "");
+            GUI.Window(4, new Rect(-5, Screen.height / (float)3.5, (float)Screen.width + 10, Screen.width / 1.8f), DoAudioWindow, "");
         }
         // The pause button toggles the menu. It does nothing while the briefing, defeat or
         // level-end window is open. Closing the menu resets the panel height so it animates again

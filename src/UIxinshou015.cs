@@ -571,19 +571,19 @@ if(EffectCount>0){
 		GUI.Label (new Rect (Screen.width/2.35f,	Screen.width/10f,220.0f,40.0f),	 ""+second2.ToString()+second1.ToString()+":"+HundredthsDigit.ToString()+TenthsDigit.ToString(), style2);			
 		if(killwindow)	
 		{		
-			GUI.Window(0,new Rect(0,0,Screen.width,Screen.height), DokillWindow,string.Empty); 						
+			GUI.Window(1,new Rect(0,0,Screen.width,Screen.height), DokillWindow,string.Empty); 						
 		}	
 		if(taskwindow)	
 		{		
-			GUI.Window(0,new Rect(0,posy2,Screen.width,scaley2), DotaskWindow,string.Empty); 						
+			GUI.Window(2,new Rect(0,posy2,Screen.width,scaley2), DotaskWindow,string.Empty); 						
 		}	
 		if(quit)	
 		{		
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f), DoQuitWindow,string.Empty); 						
+			GUI.Window(3,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f), DoQuitWindow,string.Empty); 						
 		}	
 		if(audiowindow)	
 		{		
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f), DoAudioWindow,string.Empty); 						
+			GUI.Window(4,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width/1.8f), DoAudioWindow,string.Empty); 						
 		}	
 		// The click is consumed before the flags are checked. When the intro or a result window is
 		// open, the button draws but does nothing.

@@ -395,20 +395,20 @@ public class UIxinshou03 : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width/2.35f,Screen.width/10f,220,40),string.Empty + second2.ToString() + second1.ToString() +":"+ deciSecondTens.ToString() + deciSecondUnits.ToString(),style2);
 		
 		if(killwindow){
-			GUI.Window(0,new Rect(0,0,Screen.width, Screen.height),DokillWindow,string.Empty);
+			GUI.Window(1,new Rect(0,0,Screen.width, Screen.height),DokillWindow,string.Empty);
 		}
 		if(taskwindow){
-			GUI.Window(0,new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,string.Empty);
+			GUI.Window(2,new Rect(0,posy2,Screen.width,scaley2),DotaskWindow,string.Empty);
 		}
 		// The screenshot preview is held back while the quit menu is up.
 		if(capture == true && quit == false){
-			GUI.Window(0,new Rect(0,0,Screen.width,Screen.height),DoCaptureWindow,string.Empty);
+			GUI.Window(3,new Rect(0,0,Screen.width,Screen.height),DoCaptureWindow,string.Empty);
 		}
 		if(quit == true){
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width +10,Screen.width/1.8f),DoQuitWindow,string.Empty);
+			GUI.Window(4,new Rect(-5,Screen.height/3.5f,Screen.width +10,Screen.width/1.8f),DoQuitWindow,string.Empty);
 		}
 		if(audiowindow == true){
-			GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width +10,Screen.width/1.8f),DoAudioWindow,string.Empty);
+			GUI.Window(5,new Rect(-5,Screen.height/3.5f,Screen.width +10,Screen.width/1.8f),DoAudioWindow,string.Empty);
 		}
 		if(GUI.Button(new Rect(Screen.width - Screen.width/7.2f, 0, Screen.width/7.2f, Screen.width/7.2f), string.Empty)){
 				// The pause button does nothing while the briefing, defeat or result screen is

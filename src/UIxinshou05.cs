@@ -362,7 +362,7 @@ public class UIxinshou05 : MonoBehaviour
 		}
 				// The share preview is hidden while the quit menu is up.
 				if (capture && !quit) {
-						GUI.Window (0, new Rect (0, 0, Screen.width, Screen.height), DoCaptureWindow, string.Empty);			
+						GUI.Window (1, new Rect (0, 0, Screen.width, Screen.height), DoCaptureWindow, string.Empty);			
 				}
 				if (FirecrackerArmed) {GUI.DrawTexture(new Rect(Screen.width / 7f* 3.95f,Screen.height-Screen.width/5.8f,Screen.width/5.6f,Screen.width/5.6f),FirecrackerIconTexture);}
 				if (BrickArmed) {GUI.DrawTexture(new Rect(Screen.width / 7f* 1.95f,Screen.height-Screen.width/5.8f,Screen.width/5.6f,Screen.width/5.6f),uishikuai);}
@@ -381,18 +381,18 @@ public class UIxinshou05 : MonoBehaviour
  
 
 		if (killwindow) {
-		GUI.Window (0, new Rect (0, 0, Screen.width, Screen.height), DokillWindow,string.Empty);
+		GUI.Window (2, new Rect (0, 0, Screen.width, Screen.height), DokillWindow,string.Empty);
 		}
 				
 		if (taskwindow) {
-				GUI.Window (0, new Rect (0, posy2, Screen.width, scaley2), DotaskWindow,string.Empty);
+				GUI.Window (3, new Rect (0, posy2, Screen.width, scaley2), DotaskWindow,string.Empty);
 		}
 				
 		if (quit) {
-				GUI.Window (0, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoQuitWindow,string.Empty);
+				GUI.Window (4, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoQuitWindow,string.Empty);
 		}
 				if (audiowindow) {
-						GUI.Window (0, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoAudioWindow,string.Empty);
+						GUI.Window (5, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoAudioWindow,string.Empty);
 				}
 				if (GUI.Button(new Rect(Screen.width-Screen.width/7.2f,0,Screen.width/7.2f,Screen.width/7.2f),string.Empty)&& tawindow==false&&killwindow==false&&taskwindow==false) {
 

@@ -529,7 +529,7 @@ public class UIxinshou06 : MonoBehaviour
 		// The share preview is not drawn while the quit window is up.
 		if (this.capture && !this.quit)
 		{
-			GUI.Window(0, new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), new GUI.WindowFunction(this.DoCaptureWindow), string.Empty);
+			GUI.Window(1, new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), new GUI.WindowFunction(this.DoCaptureWindow), string.Empty);
 		}
 		if (this.PlaceHedgehogMode)
 		{
@@ -553,19 +553,19 @@ public class UIxinshou06 : MonoBehaviour
 		GUI.Label(new Rect((float)Screen.width / 2.35f, (float)Screen.width / 10f, 220f, 40f), string.Empty + UIxinshou06.second2.ToString() + UIxinshou06.second1.ToString() + ":" + UIxinshou06.MsTens.ToString() + UIxinshou06.MsUnits.ToString(), this.style2);
 		if (this.killwindow)
 		{
-			GUI.Window(0, new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), new GUI.WindowFunction(this.DokillWindow), string.Empty);
+			GUI.Window(2, new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), new GUI.WindowFunction(this.DokillWindow), string.Empty);
 		}
 		if (this.taskwindow)
 		{
-			GUI.Window(0, new Rect(0f, this.posy2, (float)Screen.width, this.scaley2), new GUI.WindowFunction(this.DotaskWindow), string.Empty);
+			GUI.Window(3, new Rect(0f, this.posy2, (float)Screen.width, this.scaley2), new GUI.WindowFunction(this.DotaskWindow), string.Empty);
 		}
 		if (this.quit)
 		{
-			GUI.Window(0, new Rect(-5f, (float)Screen.height / 3.5f, (float)(Screen.width + 10), (float)Screen.width / 1.8f), new GUI.WindowFunction(this.DoQuitWindow), string.Empty);
+			GUI.Window(4, new Rect(-5f, (float)Screen.height / 3.5f, (float)(Screen.width + 10), (float)Screen.width / 1.8f), new GUI.WindowFunction(this.DoQuitWindow), string.Empty);
 		}
 		if (this.audiowindow)
 		{
-			GUI.Window(0, new Rect(-5f, (float)Screen.height / 3.5f, (float)(Screen.width + 10), (float)Screen.width / 1.8f), new GUI.WindowFunction(this.DoAudioWindow), string.Empty);
+			GUI.Window(5, new Rect(-5f, (float)Screen.height / 3.5f, (float)(Screen.width + 10), (float)Screen.width / 1.8f), new GUI.WindowFunction(this.DoAudioWindow), string.Empty);
 		}
 		// The pause button is ignored while the intro, defeat or result window is open. Closing
 		// the menu resets beibanh, so the panel grows from zero the next time it opens.

@@ -397,7 +397,7 @@ public class UIxinshou07 : MonoBehaviour {
 		
 		// The screenshot preview is hidden while the quit menu is open.
 		if (capture == true && quit == false) {
-			GUI.Window (0, new Rect(0,0,Screen.width,Screen.height), DoCaptureWindow, string.Empty);
+			GUI.Window (1, new Rect(0,0,Screen.width,Screen.height), DoCaptureWindow, string.Empty);
 		}
 		
 		
@@ -425,21 +425,21 @@ public class UIxinshou07 : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width/2.35f,Screen.width/10f,220,40),string.Empty+second2.ToString() + second1.ToString()+":"+HundredthsDigit.ToString()+TenthsDigit.ToString(),style2);
 		
 		if (killwindow == true) {
-			GUI.Window (0, new Rect(0, 0, Screen.width, Screen.height), DokillWindow, string.Empty);
+			GUI.Window (2, new Rect(0, 0, Screen.width, Screen.height), DokillWindow, string.Empty);
 		}
 		
 		if (taskwindow == true) {
-			GUI.Window (0, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, string.Empty);
+			GUI.Window (3, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, string.Empty);
 		}
 		
 		
 		if (quit == true) {
-			GUI.Window (0, new Rect(-5, Screen.height/3.5f, (Screen.width + 10), Screen.width/1.8f), DoQuitWindow, string.Empty);
+			GUI.Window (4, new Rect(-5, Screen.height/3.5f, (Screen.width + 10), Screen.width/1.8f), DoQuitWindow, string.Empty);
 		}
 		
 		
 		if (audiowindow == true) {
-			GUI.Window (0, new Rect(-5, Screen.height/3.5f, (Screen.width + 10), Screen.width/1.8f), DoAudioWindow, string.Empty);
+			GUI.Window (5, new Rect(-5, Screen.height/3.5f, (Screen.width + 10), Screen.width/1.8f), DoAudioWindow, string.Empty);
 		}
 		
 		

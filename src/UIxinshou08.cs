@@ -437,7 +437,7 @@ public class UIxinshou08 : MonoBehaviour {
 				}
 		// Hidden while the quit prompt is open. Otherwise it sets timeScale to 0 on each draw.
 		if (capture == true && quit == false) {
-			GUI.Window (0, new Rect (0, 0, Screen.width, Screen.height), DoCaptureWindow, "");	
+			GUI.Window (1, new Rect (0, 0, Screen.width, Screen.height), DoCaptureWindow, "");	
 		}
 				if (jiaz == true) {
 						GUI.DrawTexture (new Rect (Screen.width / 7 * 0.9f, Screen.height - Screen.width / 5.8f, Screen.width / 5.6f, Screen.width / 5.6f), ClampPlacementIcon);
@@ -468,17 +468,17 @@ public class UIxinshou08 : MonoBehaviour {
 				GUI.Label (new Rect (Screen.width / 2.35f, Screen.width / 10f, 220, 40), "" + second2.ToString () + second1.ToString () + ":" + HundredthsDigit.ToString () + TenthsDigit.ToString (), style2);
 
 				if (killwindow == true) {
-						GUI.Window (0, new Rect (0, 0, Screen.width, Screen.height), DokillWindow, "");
+						GUI.Window (2, new Rect (0, 0, Screen.width, Screen.height), DokillWindow, "");
 				}
 				//任务完成
 				if (taskwindow == true) {
-						GUI.Window (0, new Rect (0, posy2, Screen.width, scaley2), DotaskWindow, "");	
+						GUI.Window (3, new Rect (0, posy2, Screen.width, scaley2), DotaskWindow, "");	
 				}
 				if (quit == true) {
-						GUI.Window (0, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoQuitWindow, "");	
+						GUI.Window (4, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoQuitWindow, "");	
 				}
 				if (audiowindow == true) {
-						GUI.Window (0, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoAudioWindow, "");
+						GUI.Window (5, new Rect (-5, Screen.height / 3.5f, Screen.width + 10, Screen.width / 1.8f), DoAudioWindow, "");
 				}
 				// Ignored while the intro, loss or result window is up. Closing the menu resets
 				// beibanh, so the panel slides open again from zero next time.

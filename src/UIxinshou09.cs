@@ -476,7 +476,7 @@ public class UIxinshou09 : MonoBehaviour {
 		}	
 		// The screenshot window is hidden whenever the quit dialog is up.
 		if (capture && quit==false) {
-			GUI.Window(0, new Rect(0.0f, 0.0f, Screen.width, Screen.height), DoCaptureWindow, "");
+			GUI.Window(1, new Rect(0.0f, 0.0f, Screen.width, Screen.height), DoCaptureWindow, "");
 		}
 		if (jxs==true) {
 			GUI.DrawTexture (new Rect(Screen.width/3.25f,Screen.height/8.3f,Screen.width/6.2f,Screen.width/4.2f), ClampTrapIcon);
@@ -508,16 +508,16 @@ public class UIxinshou09 : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width/12f,Screen.height/15f,120, 40), taskJB.killboss.ToString(), style3);
 		GUI.Label(new Rect(Screen.width/2.35f,Screen.width/10f,220, 40), ""+ second2.ToString()+ second1.ToString()+":"+CountdownTicksTens.ToString()+CountdownTicksOnes.ToString(), style2);
 		if (killwindow) {
-			GUI.Window(0, new Rect(0.0f, 0.0f, Screen.width, Screen.height), DokillWindow, "");
+			GUI.Window(2, new Rect(0.0f, 0.0f, Screen.width, Screen.height), DokillWindow, "");
 		}
 		if (taskwindow) {
-			GUI.Window(0, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, "");
+			GUI.Window(3, new Rect(0, posy2, Screen.width, scaley2), DotaskWindow, "");
 		}
 		if (quit) {
-			GUI.Window(0, new Rect (-5, Screen.height/3.5f, Screen.width + 10, Screen.width/1.8f), DoQuitWindow, "");
+			GUI.Window(4, new Rect (-5, Screen.height/3.5f, Screen.width + 10, Screen.width/1.8f), DoQuitWindow, "");
 		}
 		if (audiowindow) {
-			GUI.Window(0, new Rect (-5, Screen.height/3.5f, Screen.width + 10, Screen.width/1.8f), DoAudioWindow, "");
+			GUI.Window(5, new Rect (-5, Screen.height/3.5f, Screen.width + 10, Screen.width/1.8f), DoAudioWindow, "");
 		}
 		// Toggling pause is ignored while the intro, defeat or result window is shown. Closing the
 		// panel resets beibanh so the slide starts again from 0 next time.
