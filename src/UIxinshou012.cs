@@ -159,7 +159,7 @@ public class UIxinshou012 : MonoBehaviour {
 		MillisecondsOnes = 0;
 		MillisecondsTens = 0;
 		second1 = 0;
-		// The countdown starts at 15 seconds and shows "15:00".
+		// The countdown starts at 150 seconds and shows "150:00".
 		second2 = 15;
 		Time.timeScale = 1;
 		// The intro panel opens first. The countdown and trap placement stay blocked until its OK
