@@ -247,7 +247,7 @@ public class UIxinshou012 : MonoBehaviour {
 				{
 					nexttime = Time.time+timeRate;
 					// Digits borrow like a subtraction. 0:00 minus one tick wraps the ones digit
-					// to 9 and takes 1 from second1, and so on. Example: 15:00 becomes 14:90 after
+					// to 9 and takes 1 from second1, and so on. Example: 150 seconds become 149.9 after
 					// one tick, because second1 wraps from 0 to 9 and second2 drops to 14.
 					MillisecondsOnes += -1;
 				}
@@ -558,7 +558,7 @@ public class UIxinshou012 : MonoBehaviour {
 		if(tawindow)
 		{
 			
-			// All panels use window ID 0. Only one is expected to be open at a time.
+			// Each panel has its own window ID, so panels open at the same time do not clash.
 			GUI.Window (0,new Rect(0,0,Screen.width,Screen.height),taWindow,string.Empty);
 			if(Time.time > next)
 			{

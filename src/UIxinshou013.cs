@@ -553,8 +553,7 @@ public class UIxinshou013 : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width/12f,Screen.height/15f,120,40),taskJB.killboss.ToString(),style3);
 		GUI.Label(new Rect(Screen.width/2.35f, Screen.width/10f,220, 40),""+second2.ToString()+second1.ToString()+":"+TimerSubsecondTensDigit.ToString()+TimerSubsecondDigit.ToString(), style2);
 		
-		// Every window here uses ID 0. Whichever window is listed later in this method is the one
-		// that receives the draw call.
+		// Each window here has its own ID, so windows open at the same time do not clash.
 		if (killwindow == true){
 			GUI.Window(1, new Rect(0,0,Screen.width,Screen.height),DokillWindow,"");
 		}

@@ -715,8 +715,7 @@ public class UIxinshou014 : MonoBehaviour
         GUI.Label(new Rect(Screen.width / 12f, Screen.height / 15f, 120, 40), taskJB.killboss.ToString(), style3);    
         // Shown as tens and units of seconds, a colon, then HundredthsDigit and TenthsDigit.
         GUI.Label(new Rect(Screen.width / 2.35f, Screen.width / 10f, 220, 40), "" + second2.ToString() + second1.ToString() + ":" + HundredthsDigit.ToString() + TenthsDigit.ToString(), style2);
-        // Every window uses id 0 and only one is expected open at a time. Later calls in this
-        // order draw on top.
+        // Each window has its own id. Later calls in this order draw on top.
         if (killwindow == true)
         {
             GUI.Window(1, new Rect(0, 0, (float)Screen.width, (float)Screen.height), DokillWindow, "");

@@ -514,8 +514,7 @@ public class UIxinshou015 : MonoBehaviour
 if(EffectCount>0){
 				GUI.DrawTexture(new Rect(cardposX,cardposY,cardX,cardY),card);		
 			}	
-		// Every window uses id 0. When several flags are set in the same frame, they share one
-		// window id.
+		// Each window has its own id, so flags set in the same frame do not share one.
 		if(tawindow)	
 		{		
 			GUI.Window(0,new Rect(0,0,Screen.width,Screen.height), taWindow,string.Empty); 			
