@@ -116,6 +116,16 @@ public class TaskLevels1To5Tests : Play
 	}
 
 	[Fact]
+	public void ClickOnThePauseWindowPlacesNoArmedItemBeneathIt()
+	{
+		Run("scene 4", "wait 1", "press ok", Slot(2.05f), "key Escape", "frames 2");
+		Run("click 240 400", "frames 2");   // the window, over TDDL
+		Assert.Equal(200, taskJB.Stage);
+		Run("press fhyx", "tap TDDL");
+		Assert.Equal(170, taskJB.Stage);
+	}
+
+	[Fact]
 	public void LevelTwosBlockStepLeftOpenDoesNotHoldPlayInLevelThree()
 	{
 		Run("scene 2", "wait 1", "press ok", "scene 3", "wait 1", "press ok", Slot(3.05f), "tap TDRL", "wait 0.5");
