@@ -191,11 +191,11 @@ public Texture upup02;
 		// A click counts only when the world point lies strictly within 12 units of the turret on
 		// x and y. Example: a turret at (50, 20) accepts x from 38 to 62, not counting the edges.
 		if(Input.GetMouseButtonDown(0)&&state==State.open){
-			Vector3 gibPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);  
-			if (transform.position.x-12<gibPos.x){
-			if (gibPos.x<transform.position.x+12){
-			if (transform.position.y-12<gibPos.y){
-			if (gibPos.y<transform.position.y+12){
+			Vector3 mousePosWorld = Camera.main.ScreenToWorldPoint(Input.mousePosition);  
+			if (transform.position.x-12<mousePosWorld.x){
+			if (mousePosWorld.x<transform.position.x+12){
+			if (transform.position.y-12<mousePosWorld.y){
+			if (mousePosWorld.y<transform.position.y+12){
 			state=State.fire;
 			sound.GetComponent<audio00>().eepen.Play();
 			sound.GetComponent<audio00>().EnemyFireSpraySound.Play();
@@ -218,11 +218,11 @@ public Texture upup02;
 			// i only becomes 1 after a click or tap on the turret outside initial, levelUp and
 			// sleep. The touch loop below will not consider an upgrade until this has happened.
 			if ( Input.GetMouseButtonDown (0) && state != State.initial && state!=State.levelUp&& state!=State.sleep){
-			Vector3 gibPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);  
-			if (transform.position.x-12<gibPos.x){
-			if (gibPos.x<transform.position.x+12){
-			if (transform.position.y-12<gibPos.y){
-			if (gibPos.y<transform.position.y+12){
+			Vector3 mousePosWorld = Camera.main.ScreenToWorldPoint(Input.mousePosition);  
+			if (transform.position.x-12<mousePosWorld.x){
+			if (mousePosWorld.x<transform.position.x+12){
+			if (transform.position.y-12<mousePosWorld.y){
+			if (mousePosWorld.y<transform.position.y+12){
 				Instantiate(clickfx,effectAnchor.transform.position,Quaternion.identity);
 				i=1;
 				
@@ -234,8 +234,8 @@ public Texture upup02;
 			// needed, matching the 40 taken in de.
 			if ( Input.GetMouseButtonDown (2) && state != State.initial  && state!=State.levelUp&& state!=State.sleep)
 			{
-				Vector3 gibPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-				if (transform.position.x-12<gibPos.x && gibPos.x<transform.position.x+12 && transform.position.y-12<gibPos.y && gibPos.y<transform.position.y+12){
+				Vector3 mousePosWorld = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+				if (transform.position.x-12<mousePosWorld.x && mousePosWorld.x<transform.position.x+12 && transform.position.y-12<mousePosWorld.y && mousePosWorld.y<transform.position.y+12){
 				Instantiate(clickfx,effectAnchor.transform.position,Quaternion.identity);
 				gameObject.animation.Play("close");
 				if(GameProgress.goldcoin>39){
@@ -256,11 +256,11 @@ public Texture upup02;
 		// A double tap is a new touch on the turret within 400 ms of the previous one. t1 starts
 		// at Start, so a first tap within 400 ms of placement also counts.
 		foreach(Touch curTouch in Input.touches) {
-			Vector3 gibPos = Camera.main.ScreenToWorldPoint(curTouch.position);
-			if (transform.position.x-12<gibPos.x){
-			if (gibPos.x<transform.position.x+12){
-			if (transform.position.y-12<gibPos.y){
-			if (gibPos.y<transform.position.y+12){
+			Vector3 touchPosWorld = Camera.main.ScreenToWorldPoint(curTouch.position);
+			if (transform.position.x-12<touchPosWorld.x){
+			if (touchPosWorld.x<transform.position.x+12){
+			if (transform.position.y-12<touchPosWorld.y){
+			if (touchPosWorld.y<transform.position.y+12){
 				if(state != State.initial && state!=State.levelUp&& state!=State.sleep&&i==1 && curTouch.phase == TouchPhase.Began){
 				t2=System.DateTime.Now ;
 				
