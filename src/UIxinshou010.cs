@@ -1052,34 +1052,34 @@ public class UIxinshou010 : MonoBehaviour
 			custom.x11 = 1;
 			PlayerPrefs.SetInt ("x11", custom.x11);
 		}
-		float apple = Screen.width;
-		float pear = Screen.height;
+		float w = Screen.width;
+		float h = Screen.height;
 
 		if (star > 0) {
-			GUI.DrawTexture (new Rect (apple / 5f, 0, apple / 1.7f, pear / 3.5f), task1);
+			GUI.DrawTexture (new Rect (w / 5f, 0, w / 1.7f, h / 3.5f), task1);
 		}
 
 		if (star < 1) {
-			GUI.DrawTexture (new Rect (apple / 5, 0, apple / 1.7f, pear / 3.5f), task0);
+			GUI.DrawTexture (new Rect (w / 5, 0, w / 1.7f, h / 3.5f), task0);
 		}
 
 		
-		GUI.DrawTexture (new Rect (apple / 11 * 3.8f, pear / 4.6f, apple/12f, apple/12f),empty ); 
-		GUI.DrawTexture (new Rect (apple / 11 * 5, pear / 4.6f, apple/12f, apple/12f),empty ); 
-		GUI.DrawTexture (new Rect (apple / 11 * 6.1f, pear / 4.6f, apple/12f, apple/12f),empty ); 
+		GUI.DrawTexture (new Rect (w / 11 * 3.8f, h / 4.6f, w/12f, w/12f),empty ); 
+		GUI.DrawTexture (new Rect (w / 11 * 5, h / 4.6f, w/12f, w/12f),empty ); 
+		GUI.DrawTexture (new Rect (w / 11 * 6.1f, h / 4.6f, w/12f, w/12f),empty ); 
 
 
 		// star is recomputed here from kills at 50, 75 and 100, so it is set only while the
 		// results window is drawn.
 		if (taskJB.killboss > 49) {
-			GUI.DrawTexture (new Rect (apple / 11 * 3.8f, start1y, apple/12f, apple/12f),closeButton ); 
+			GUI.DrawTexture (new Rect (w / 11 * 3.8f, start1y, w/12f, w/12f),closeButton ); 
 			star = 1;
 
 		}
 
 		if (taskJB.killboss > 74) {
 			star = 2;
-			GUI.DrawTexture (new Rect (apple / 11 * 5, start2y, apple/12f, apple/12f),closeButton ); 
+			GUI.DrawTexture (new Rect (w / 11 * 5, start2y, w/12f, w/12f),closeButton ); 
 
 			if(start2y < Screen.height / 4.5f || start2y == Screen.height / 4.5f){
 				if(start2 == 0){
@@ -1091,7 +1091,7 @@ public class UIxinshou010 : MonoBehaviour
 
 		if (taskJB.killboss > 99) {
 			star = 3;
-			GUI.DrawTexture (new Rect (apple / 11 * 6.1f, start3y, apple/12f, apple/12f),closeButton ); 
+			GUI.DrawTexture (new Rect (w / 11 * 6.1f, start3y, w/12f, w/12f),closeButton ); 
 
 			if(start3y < Screen.height / 4.5f || start3y == Screen.height / 4.5f){
 				if(start3 == 0){
@@ -1104,14 +1104,14 @@ public class UIxinshou010 : MonoBehaviour
 	
 		if(tickCounter % 2 == 0){
 			nextsize = Screen.width / 7f;
-			nextButtonX = apple / 11 * 7.9f;
-			nextposy = pear / 3.2f;
+			nextButtonX = w / 11 * 7.9f;
+			nextposy = h / 3.2f;
 		}
 		
 		if(tickCounter % 2 > 0){
 			nextsize = Screen.width / 6.5f;
-			nextButtonX = apple / 11 * 7.86f;
-			nextposy = pear / 3.25f;
+			nextButtonX = w / 11 * 7.86f;
+			nextposy = h / 3.25f;
 		}
 
 
@@ -1120,7 +1120,7 @@ public class UIxinshou010 : MonoBehaviour
 		// above height/4.4. Until then the exit buttons are hidden.
 		if(star < 1 || (star == 1 && start1y < Screen.height / 4.4f || (star == 2 && start2y < Screen.height / 4.4f || star == 3 && start3y < Screen.height / 4.4f))){
 
-		if (GUI.Button(new Rect(apple / 11 * 1.6f, pear / 3.2f, Screen.width / 7f, Screen.width / 7f), string.Empty,GUI.skin.GetStyle("replay")))
+		if (GUI.Button(new Rect(w / 11 * 1.6f, h / 3.2f, Screen.width / 7f, Screen.width / 7f), string.Empty,GUI.skin.GetStyle("replay")))
 		{
 			
 			sound.GetComponent<audio00> ().click.Play ();
@@ -1129,7 +1129,7 @@ public class UIxinshou010 : MonoBehaviour
 			Application.LoadLevel (10);
 		}
 
-		if (GUI.Button(new Rect(apple / 11 * 4.75f, pear / 3.2f, Screen.width / 7f, Screen.width / 7f), string.Empty,GUI.skin.GetStyle("custom")))
+		if (GUI.Button(new Rect(w / 11 * 4.75f, h / 3.2f, Screen.width / 7f, Screen.width / 7f), string.Empty,GUI.skin.GetStyle("custom")))
 		{
 			
 			sound.GetComponent<audio00> ().click.Play ();

@@ -779,24 +779,24 @@ if (quit){
 		}
 		
 		void DotaskWindow(int windowID){
-		float width5=Screen.width;
-		float width3=Screen.height;
+		float w=Screen.width;
+		float h=Screen.height;
 		if (star>0){
-			GUI.DrawTexture(new Rect(width5/5,0,width5/1.7f,width3/3.5f),task1);
+			GUI.DrawTexture(new Rect(w/5,0,w/1.7f,h/3.5f),task1);
 			}
 		if (star<1){
-			GUI.DrawTexture(new Rect(width5/5,0,width5/1.7f,width3/3.5f),task0);
+			GUI.DrawTexture(new Rect(w/5,0,w/1.7f,h/3.5f),task0);
 			}
-		GUI.DrawTexture(new Rect(width5/11*3.8f,width3/4.6f,width5/12,width5/12),empty);
-		GUI.DrawTexture(new Rect(width5/11*5,width3/4.6f,width5/12,width5/12),empty);
-		GUI.DrawTexture(new Rect(width5/11*6.1f,width3/4.6f,width5/12,width5/12),empty);
+		GUI.DrawTexture(new Rect(w/11*3.8f,h/4.6f,w/12,w/12),empty);
+		GUI.DrawTexture(new Rect(w/11*5,h/4.6f,w/12,w/12),empty);
+		GUI.DrawTexture(new Rect(w/11*6.1f,h/4.6f,w/12,w/12),empty);
 		if (taskJB.killboss>39){
-		GUI.DrawTexture(new Rect(width5/11*3.8f,start1y,width5/12,width5/12),closeButton);
+		GUI.DrawTexture(new Rect(w/11*3.8f,start1y,w/12,w/12),closeButton);
                 star=1;		
 			}
 		if (taskJB.killboss>59){
                 star=2;			
-		GUI.DrawTexture(new Rect(width5/11*5,start2y,width5/12,width5/12),closeButton);
+		GUI.DrawTexture(new Rect(w/11*5,start2y,w/12,w/12),closeButton);
 		if(start2y<Screen.height/4.5f||start2y==Screen.height/4.5f){
 			if(start2==0){
 				sound.GetComponent<audio00>().start.Play();
@@ -806,7 +806,7 @@ if (quit){
 		}
 		if (taskJB.killboss>79){
                 star=3;			
-		GUI.DrawTexture(new Rect(width5/11*6.1f,start3y,width5/12,width5/12),closeButton);
+		GUI.DrawTexture(new Rect(w/11*6.1f,start3y,w/12,w/12),closeButton);
 		if(start3y<Screen.height/4.5f||start3y==Screen.height/4.5f){
 			if(start3==0){
 				sound.GetComponent<audio00>().start.Play();
@@ -816,16 +816,16 @@ if (quit){
 		}
 		if (tickCounter %2==0){
 					nextsize=Screen.width/7f;
-					nextButtonX=width5/11*7.9f;
-					nextposy=width3/3.2f;
+					nextButtonX=w/11*7.9f;
+					nextposy=h/3.2f;
 				}
 		if (tickCounter %2>0){
 					nextsize=Screen.width/6.5f;
-					nextButtonX=width5/11*7.86f;
-					nextposy=width3/3.25f;
+					nextButtonX=w/11*7.86f;
+					nextposy=h/3.25f;
 				}
 		if (star<1||(star==1&&start1y<Screen.height/4.4f)||(star==2&&start2y<Screen.height/4.4f)||(star==3&&start3y<Screen.height/4.4f)){
-		if(GUI.Button(new Rect(width5/11*1.6f,width3/3.2f,Screen.width/7f,Screen.width/7f),
+		if(GUI.Button(new Rect(w/11*1.6f,h/3.2f,Screen.width/7f,Screen.width/7f),
 				        string.Empty,GUI.skin.GetStyle("replay")))
 							{
 				sound.GetComponent<audio00>().click.Play();
@@ -833,7 +833,7 @@ if (quit){
                 Application.LoadLevel(11);
 				PauseState.Flag=0;
 							}
-		if(GUI.Button(new Rect(width5/11*4.75f,width3/3.2f,Screen.width/7f,Screen.width/7f),
+		if(GUI.Button(new Rect(w/11*4.75f,h/3.2f,Screen.width/7f,Screen.width/7f),
 				        string.Empty,GUI.skin.GetStyle("custom")))
 							{
 				sound.GetComponent<audio00>().click.Play();
