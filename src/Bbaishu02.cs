@@ -307,10 +307,10 @@ public class Bbaishu02 : MonoBehaviour {
 	
 	void OnGUI () {
 		//显示血量
-		Vector3 wordv = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+		Vector3 screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		// Screen points count y from the bottom, but GUI rects count from the top, so y is flipped
 		// here.
-		Vector3 screenv = new Vector3(wordv.x,Screen.height-wordv.y,0.0f);
+		Vector3 screenv = new Vector3(screenPoint.x,Screen.height-screenPoint.y,0.0f);
 		GUI.DrawTexture(new Rect(screenv.x-20.0f,screenv.y-40.0f,40.0f,4.0f),live01);
 		// The green part scales with live out of the starting 18. For example, live 9 gives a 20
 		// px bar inside the 40 px frame.

@@ -385,10 +385,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(ClipPrefab) as TutorialBearTrap;
                         instance.transform.position = hit.transform.position;
@@ -404,10 +404,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(PoisonGasPrefab) as Mine;
                         // Poison gas is placed at z -3, in front of the spot it covers. It costs
@@ -423,10 +423,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(ThornPrefab) as Crawler;
                         instance.transform.position = hit.transform.position;
@@ -441,10 +441,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(PearlPrefab) as Firecracker;
                         instance.transform.position = hit.transform.position;
@@ -458,10 +458,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(BlockPrefab) as shikuai01;
                         // The block is placed at z -5 and costs 30.
@@ -477,10 +477,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         var instance = Instantiate(GoosePrefab) as EyeEnemy;
                         instance.transform.position = new Vector3(hit.transform.position.x, hit.transform.position.y, -3);
@@ -494,10 +494,10 @@ public class UIxinshou014 : MonoBehaviour
             {
                 if (Input.GetMouseButton(0))
                 {
-                    Vector3 screenMousePosFar = camera.ScreenToWorldPoint(Input.mousePosition);
-                    screenMousePosFar.z = 0;
+                    Vector3 mousePos = camera.ScreenToWorldPoint(Input.mousePosition);
+                    mousePos.z = 0;
                     RaycastHit hit;
-                    if (Physics.Raycast(screenMousePosFar, Vector3.forward, out hit, 2))
+                    if (Physics.Raycast(mousePos, Vector3.forward, out hit, 2))
                     {
                         // This slot costs 10 and needs JB > 9 to select.
                         var instance = Instantiate(AcceleratorPrefab) as jiansu1;

@@ -545,14 +545,14 @@ public enum State { Active, Dormant, Broken };
  	void OnGUI()
 	{
 		
-	Vector3 worldPos = Camera.main.WorldToScreenPoint(gameObject.transform.position);
+	Vector3 screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
  	// Convert the position to a 2D position for the GUI system
-	Vector2 screenPos = new Vector2(worldPos.x, Screen.height - worldPos.y);
+	Vector2 guiPos = new Vector2(screenPoint.x, Screen.height - screenPoint.y);
 	// Draw the Objects UI
-	GUI.DrawTexture( new Rect( screenPos.x - 25, screenPos.y - 40, 50, 5 ),live01);
+	GUI.DrawTexture( new Rect( guiPos.x - 25, guiPos.y - 40, 50, 5 ),live01);
 	// The bar width is 50 * live / 18, so 9 hp draws 25 pixels. live can go below zero before
 	// destruction, which gives a negative width for that frame.
-	GUI.DrawTexture( new Rect( screenPos.x - 25, screenPos.y - 40, 50*live/18, 5 ), live02);
+	GUI.DrawTexture( new Rect( guiPos.x - 25, guiPos.y - 40, 50*live/18, 5 ), live02);
 	}
 	
 	 /// <summary>
