@@ -117,9 +117,9 @@ public class Blougu : MonoBehaviour
             // Fires at most once every 0.2 seconds, which is about 5 fireballs a second while fire
             // is set.
             nextFire = Time.time + .2f;
-            BLGfire isx = Instantiate(FireballPrefab, transform.position, transform.rotation) as BLGfire;
+            BLGfire fireball = Instantiate(FireballPrefab, transform.position, transform.rotation) as BLGfire;
             // The fireball takes the boss's current heading.
-            isx.curDir = curDir;
+            fireball.curDir = curDir;
         }
 
     }

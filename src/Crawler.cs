@@ -163,11 +163,11 @@ public class Crawler : MonoBehaviour {
 				epos=Camera.main.ScreenToWorldPoint(touches.position);
 				epos.z=0;
 				
-				Vector3 chect=epos-transform.position;
+				Vector3 toRelease=epos-transform.position;
 				Vector3 curRight=transform.right;
 				Vector3 curUp=transform.up;
-				float RightAngle=Vector3.Angle(chect,curRight);
-				float UpAngle=Vector3.Angle(chect,curUp);
+				float RightAngle=Vector3.Angle(toRelease,curRight);
+				float UpAngle=Vector3.Angle(toRelease,curUp);
 				
 				float EtoBX=epos.x-bpos.x;
 				float EtoBY=epos.y-bpos.y;

@@ -227,28 +227,28 @@ public class GridMover : MonoBehaviour
 		
 		if (otherObject.tag == "shu") {
 			
-			GridMover saber =(GridMover) otherObject.gameObject.GetComponent ("GridMover");
+			GridMover otherRat =(GridMover) otherObject.gameObject.GetComponent ("GridMover");
 			// Burn spreads one stage per contact: the other rodent goes up a stage and this one,
 			// if unburnt, takes the next stage. Example: other at 1 becomes 2 and this one becomes
 			// 2; other at 3 becomes 4 and this one becomes 4.
-			if (saber.burnStage==1&& burnStage ==0) {
+			if (otherRat.burnStage==1&& burnStage ==0) {
 				// A contact is seen from both sides, but the burnStage == 0 test lets only the
 				// unburnt rodent run this branch, so each meeting raises the other's stage by one
 				// only.
-				saber.burnStage +=1;
+				otherRat.burnStage +=1;
 				burnStage=2;
 			}
-			else if(saber.burnStage ==2&& burnStage ==0){
+			else if(otherRat.burnStage ==2&& burnStage ==0){
 				burnStage=3;
-				saber.burnStage +=1;
+				otherRat.burnStage +=1;
 			}
-			else if(saber.burnStage ==3&& burnStage ==0){
+			else if(otherRat.burnStage ==3&& burnStage ==0){
 				burnStage=4;
-				saber.burnStage +=1;
+				otherRat.burnStage +=1;
 			}
-			else if(saber.burnStage ==4&& burnStage ==0){
+			else if(otherRat.burnStage ==4&& burnStage ==0){
 				StartCoroutine (Destorybd ());
-				saber.burnStage +=1;
+				otherRat.burnStage +=1;
 			}
 		}
 		if (otherObject.tag == "mushu") {

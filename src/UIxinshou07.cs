@@ -257,12 +257,12 @@ public class UIxinshou07 : MonoBehaviour {
 			if (StonePlacementMode == true && Input.GetMouseButtonDown(0)) { 
 				Vector3 mousepos = camera.ScreenToWorldPoint(Input.mousePosition);
 				mousepos.z = 0f;
-				RaycastHit robot;
-				if(Physics.Raycast(mousepos,Vector3.forward,out robot,2))
+				RaycastHit hit;
+				if(Physics.Raycast(mousepos,Vector3.forward,out hit,2))
 				{
 					shikuai01 skk = Instantiate(StoneBlockPrefab) as shikuai01;
-					skk.transform.position = new Vector3(robot.transform.position.x,robot.transform.position.y,-5);
-					robot.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,10);
+					skk.transform.position = new Vector3(hit.transform.position.x,hit.transform.position.y,-5);
+					hit.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,10);
 					StonePlacementMode = false;
 					
 					taskJB.Stage= taskJB.Stage-30;
@@ -276,12 +276,12 @@ public class UIxinshou07 : MonoBehaviour {
 			if (JewelPlacementMode == true && Input.GetMouseButtonDown(0)) { 
 				Vector3 mousepos = camera.ScreenToWorldPoint(Input.mousePosition);
 				mousepos.z = 0f;
-				RaycastHit robot;
-				if(Physics.Raycast(mousepos,Vector3.forward,out robot,2))
+				RaycastHit hit;
+				if(Physics.Raycast(mousepos,Vector3.forward,out hit,2))
 				{
 					Firecracker skk = Instantiate(JewelTowerPrefab) as Firecracker;
-					skk.transform.position = new Vector3(robot.transform.position.x,robot.transform.position.y,-3);
-					robot.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,10);
+					skk.transform.position = new Vector3(hit.transform.position.x,hit.transform.position.y,-3);
+					hit.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,10);
 					JewelPlacementMode = false;
 					taskJB.Stage= taskJB.Stage-60;
 				}
@@ -293,14 +293,14 @@ public class UIxinshou07 : MonoBehaviour {
 			if (ClampPlacementMode == true && Input.GetMouseButtonDown(0)) { 
 				Vector3 mousepos = camera.ScreenToWorldPoint(Input.mousePosition);
 				mousepos.z = 0f;
-				RaycastHit robot;
-				if(Physics.Raycast(mousepos,Vector3.forward,out robot,2))
+				RaycastHit hit;
+				if(Physics.Raycast(mousepos,Vector3.forward,out hit,2))
 				{
 					TutorialBearTrap skk = Instantiate(ClampTrapPrefab) as TutorialBearTrap;
-					skk.transform.position = robot.transform.position;
+					skk.transform.position = hit.transform.position;
 					// The clamp trap pushes its slot to z 15 instead of 10. Either depth is beyond
 					// the 2-unit ray, so the slot cannot be reused.
-					robot.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,15);
+					hit.transform.position = new Vector3(skk.transform.position.x,skk.transform.position.y,15);
 					ClampPlacementMode = false;
 					taskJB.Stage= taskJB.Stage-20;
 				}
