@@ -372,7 +372,7 @@ public class UIxinshou010 : MonoBehaviour
 					PlacedCard anotherGameObject = GameObject.Instantiate (cardPrefab) as PlacedCard; 
 					// The card goes to z -3, in front of the slot. Unlike the items, the slot is
 					// left where it is and no coins are taken.
-					anotherGameObject.transform.position = new Vector3 ((float)hit.transform.position.x, (float)hit.transform.position.y, (float)-3); 
+					anotherGameObject.transform.position = new Vector3 (hit.transform.position.x, hit.transform.position.y, -3); 
 					cardsRemaining += -1; 
 					jxs = false;
 					// Placing the card at help step 4 moves to step 5, which still keeps the item
@@ -403,7 +403,7 @@ public class UIxinshou010 : MonoBehaviour
 							if (Physics.Raycast (ray, Vector3.forward, out hit, 2.0f)) { 
 								Crawler anotherGameObject = GameObject.Instantiate (hedgehogPrefab) as Crawler; 
 								anotherGameObject.transform.position = hit.transform.position; 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x, (float)anotherGameObject.transform.position.y, (float)15.0f); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x, anotherGameObject.transform.position.y, 15.0f); 
 								ciwei = false; 
 								taskJB.Stage += -55; 
 								
@@ -421,7 +421,7 @@ public class UIxinshou010 : MonoBehaviour
 							if (Physics.Raycast (ray, Vector3.forward, out hit, 2.0f)) { 
 								Mine anotherGameObject = GameObject.Instantiate (trapPrefab) as Mine; 
 								anotherGameObject.transform.position = hit.transform.position; 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x, (float)anotherGameObject.transform.position.y, (float)15.0f); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x, anotherGameObject.transform.position.y, 15.0f); 
 
 								dq = false; 
 								taskJB.Stage += -50;
@@ -443,7 +443,7 @@ public class UIxinshou010 : MonoBehaviour
 							if (Physics.Raycast (ray , Vector3.forward, out hit , 2.0f)) { 
 								Firecracker anotherGameObject = GameObject.Instantiate (pearlPrefab) as Firecracker; 
 								anotherGameObject.transform.position = hit.transform.position; 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x , (float)anotherGameObject.transform.position.y , (float)10.0f); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x , anotherGameObject.transform.position.y , 10.0f); 
 								taskJB.Stage += -60;
 								pearlArmed = false; 						
 
@@ -461,8 +461,8 @@ public class UIxinshou010 : MonoBehaviour
 							if (Physics.Raycast (ray, Vector3.forward, out hit, 2.0f)) { 
 								shikuai01 anotherGameObject = GameObject.Instantiate (brickPrefab) as shikuai01; 
 								// The brick sits at z -5, in front of the slot.
-								anotherGameObject.transform.position = new Vector3 ((float)hit.transform.position.x, (float)hit.transform.position.y, (float)-5); 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x, (float)anotherGameObject.transform.position.y, (float)10.0f); 
+								anotherGameObject.transform.position = new Vector3 (hit.transform.position.x, hit.transform.position.y, -5); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x, anotherGameObject.transform.position.y, 10.0f); 
 								brickArmed = false; 
 								taskJB.Stage += -30; 
 								sound.GetComponent<audio00> ().WoodBlockSound.Play ();
@@ -480,8 +480,8 @@ public class UIxinshou010 : MonoBehaviour
 							RaycastHit hit; 
 							if (Physics.Raycast (ray, Vector3.forward, out hit, 2.0f)) { 
 								EyeEnemy anotherGameObject = GameObject.Instantiate (gooseItemPrefab) as EyeEnemy; 
-								anotherGameObject.transform.position = new Vector3 ((float)hit.transform.position.x, (float)hit.transform.position.y, (float)-3); 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x, (float)anotherGameObject.transform.position.y, (float)10.0f); 
+								anotherGameObject.transform.position = new Vector3 (hit.transform.position.x, hit.transform.position.y, -3); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x, anotherGameObject.transform.position.y, 10.0f); 
 								gooseArmed = false; 
 					
 								taskJB.Stage += -40; 
@@ -500,7 +500,7 @@ public class UIxinshou010 : MonoBehaviour
 							if (Physics.Raycast (ray, Vector3.forward, out hit, 2.0f)) { 
 								jiansu1 anotherGameObject = GameObject.Instantiate (slowItemPrefab) as jiansu1; 
 								anotherGameObject.transform.position = hit.transform.position; 
-								hit.transform.position = new Vector3 ((float)anotherGameObject.transform.position.x, (float)anotherGameObject.transform.position.y, (float)15.0f); 
+								hit.transform.position = new Vector3 (anotherGameObject.transform.position.x, anotherGameObject.transform.position.y, 15.0f); 
 								jiansu1 = false; 
 								taskJB.Stage += -10; 	
 								sound.GetComponent<audio00> ().WaterSound.Play ();
