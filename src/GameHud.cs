@@ -240,12 +240,12 @@ public class GameHud : MonoBehaviour {
 			if (GameProgress.TitleLevel < 102)
 			{
 				killRate += 150;
-				GameObject o = Instantiate(BOSL,SpawnPoint.transform.position,SpawnPoint.transform.rotation) as GameObject;	
+				Instantiate(BOSL,SpawnPoint.transform.position,SpawnPoint.transform.rotation);	
 			}
 			if (GameProgress.TitleLevel == 102)
 			{
 				killRate += 200;
-				GameObject o = Instantiate(BOSL,SpawnPoint.transform.position,SpawnPoint.transform.rotation) as GameObject;	
+				Instantiate(BOSL,SpawnPoint.transform.position,SpawnPoint.transform.rotation);	
 			}
 		}
 		
@@ -318,8 +318,8 @@ public class GameHud : MonoBehaviour {
 			}
 			if(qps)
 			{
-				GameObject o1 = Instantiate(QpsEffect1,QpsSpawnA.transform.position,QpsSpawnA.transform.rotation) as GameObject;
-				GameObject o2 = Instantiate(QpsEffect2,QpsSpawnB.transform.position,QpsSpawnB.transform.rotation) as GameObject;
+				Instantiate(QpsEffect1,QpsSpawnA.transform.position,QpsSpawnA.transform.rotation);
+				Instantiate(QpsEffect2,QpsSpawnB.transform.position,QpsSpawnB.transform.rotation);
 				GameProgress.Gems += -8;
 				qps = false;
 			}
