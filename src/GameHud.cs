@@ -796,16 +796,16 @@ public class GameHud : MonoBehaviour {
 		}
 		
 		if(chizhiwindow&&Help009.quit == 0){
-				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DochizhiWindow,string.Empty);
+				GUI.Window(2,new Rect(0,0,Screen.width ,Screen.height),DochizhiWindow,string.Empty);
 		    }
 		if(audiowindow&&Help009.quit == 0){
-				GUI.Window(0,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width /1.8f),DoAudioWindow,string.Empty);
+				GUI.Window(3,new Rect(-5,Screen.height/3.5f,Screen.width+10,Screen.width /1.8f),DoAudioWindow,string.Empty);
 		}
 		if(helpwindow&&Help009.quit == 0){
-				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DohelpWindow,string.Empty);
+				GUI.Window(4,new Rect(0,0,Screen.width ,Screen.height),DohelpWindow,string.Empty);
 		}
 		if(capture&&Help009.quit == 0){
-				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DoCaptureWindow,string.Empty);
+				GUI.Window(5,new Rect(0,0,Screen.width ,Screen.height),DoCaptureWindow,string.Empty);
 		}
 		
 		if(PHBwindow&&Help009.quit == 0){
@@ -814,7 +814,7 @@ public class GameHud : MonoBehaviour {
 				GameProgress.heightKA = GameProgress.killamount;
 				PlayerPrefs.SetInt("heightKA",GameProgress.killamount);
 			}
-				GUI.Window(0,new Rect(0,0,Screen.width ,Screen.height),DoPHBWindow,string.Empty);
+				GUI.Window(6,new Rect(0,0,Screen.width ,Screen.height),DoPHBWindow,string.Empty);
 		}
 		
 		if(GameProgress.Gems>2){
