@@ -57,4 +57,15 @@ public class ShopShareTests : Play
 		Assert.True(Logged("debug: share result"));
 		Assert.Empty(Engine.Errors);
 	}
+
+	[Fact]
+	public void ShareOnMapOneLeavesNoPauseWindowForMapTwo()
+	{
+		Run("scene 12", "frames 2");
+		OpenPauseMenu();
+		Run("press paizhao", "wait 1.5", "press share");
+		Assert.NotNull(Drawn("fhyx"));   // back from sharing, the game waits paused
+		Run("press quit", "scene 13", "frames 2");
+		Assert.Null(Drawn("fhyx"));
+	}
 }
