@@ -33,7 +33,7 @@ public class EndlessTests : Play
 			ClickButton(e => e.Rect.x > 130 && e.Rect.x < 150 && e.Rect.y + e.Rect.height >= Screen.height);
 			Run("tap " + tile, "press right", "wait 1");
 		}
-		Run("click 198 400 2", "wait 0.5");   // the middle button on TDRL's turret
+		Run(Upgrade("TDRL"), "wait 0.5");
 		Assert.Single(Host.Log, l => l.Contains("made: eeelevel"));
 		Assert.Equal(680, GameProgress.goldcoin);
 	}

@@ -30,6 +30,16 @@ public abstract class Play
 		Run($"click {b.Rect.x + b.Rect.width / 2:F0} {b.Rect.y + b.Rect.height / 2:F0}");
 	}
 
+	/// <summary>Taps an item on a tile (items answer a tap within 12 units).</summary>
+	protected static string TapAt(string tile)
+	{
+		var p = Camera.main.WorldToScreenPoint(GameObject.Find(tile).transform.position);
+		return $"click {p.x:F0} {Screen.height - p.y:F0}";
+	}
+
+	/// <summary>The middle button on a tile's item: its upgrade in one press (a double tap hangs on the wall clock).</summary>
+	protected static string Upgrade(string tile) => TapAt(tile) + " 2";
+
 	/// <summary>The pause button every HUD draws, unnamed, in the top-right corner; its menu slides open.</summary>
 	protected static void OpenPauseMenu()
 	{

@@ -25,9 +25,6 @@ public class TaskLevels1To5Tests : Play
 		Assert.Equal(5, Help001.help);
 	}
 
-	/// <summary>The middle button on a tile's item: its upgrade in one press (a double tap hangs on the wall clock).</summary>
-	static string Upgrade(string tile) => TapAt(tile) + " 2";
-
 	// The stone block is the wooden one made stronger: it turns the rats back, a life a rat, and
 	// slides away once they are spent.
 	[Fact]
@@ -52,12 +49,6 @@ public class TaskLevels1To5Tests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	/// <summary>Taps an item on a tile (items answer a tap within 12 units).</summary>
-	static string TapAt(string tile)
-	{
-		var p = Camera.main.WorldToScreenPoint(GameObject.Find(tile).transform.position);
-		return $"click {p.x:F0} {Screen.height - p.y:F0}";
-	}
 
 	static float[] Shots(string tag) => Engine.Objects.Where(o => o.tag == tag).Select(o => o.transform.position.x).ToArray();
 
