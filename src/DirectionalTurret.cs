@@ -681,8 +681,6 @@ public Texture upup02;
 		/// returns to initial afterwards; any other returns to open.
 		/// </summary>
 		public void sleepEBoss(){
-		star=0f;
-		time1=0f;
 		if(state == State.initial){
 		state = State.sleep;
 		StartCoroutine(sleep4());}
@@ -695,8 +693,6 @@ public Texture upup02;
 		/// Same as sleepEBoss, but with a 25 second sleep and the fxwang effect.
 		/// </summary>
 		public void sleepE(){
-		star=0f;
-		time1=0f;
 		if(state == State.initial){
 		state = State.sleep;
 		StartCoroutine(sleep2());}
