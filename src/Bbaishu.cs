@@ -7,6 +7,7 @@ using System.Collections;
 /// </summary>
 public class Bbaishu : MonoBehaviour {
     private float Speed = 7.5f;
+    private int pauses = 0;
     private float a;
     private float currentSpeed;
     private float maxP = 1.0f;
@@ -563,11 +564,13 @@ public class Bbaishu : MonoBehaviour {
 
     IEnumerator speed()
     {
+        pauses++;
         Speed += -7.5f;
         yield return new WaitForSeconds(1);
         Speed += +7.5f;
-        // Back to Walking after one second, even if a newer stun is still running.
-        state = State.Walking;
+        // Back to Walking only when no newer stun is still running.
+        pauses--;
+        if (pauses==0) state = State.Walking;
     }
     
      /// <summary>

@@ -12,6 +12,7 @@ public class Bchanchu : MonoBehaviour {
 		Damaged
 	}
 	private float Speed = 6f;
+	private int pauses = 0;
 	
 	private float skill = 0f;
 	private float minP = 0f;
@@ -509,12 +510,14 @@ public class Bchanchu : MonoBehaviour {
 	/// </summary>
 	IEnumerator lives()
 	{
+		pauses++;
 		Speed += -6f;
 		yield return new WaitForSeconds(0.5f);
 		Instantiate(bflive, effectAnchor.transform.position, Quaternion.identity);
 		yield return new WaitForSeconds(0.5f);
 		Speed += 6f;
-		state = State.Walking;
+		pauses--;
+		if (pauses==0) state = State.Walking;
 		live += 8;
 	}
 	/// <summary>
@@ -523,10 +526,12 @@ public class Bchanchu : MonoBehaviour {
 	/// </summary>
 	IEnumerator speed()
 	{
+		pauses++;
 		Speed += -6f;
 		yield return new WaitForSeconds(1f);
 		Speed += 6f;
-		state = State.Walking;
+		pauses--;
+		if (pauses==0) state = State.Walking;
 	}
 	void OnDestroy()
 	{

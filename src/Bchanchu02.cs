@@ -8,6 +8,7 @@ using System.Collections;
 /// </summary>
 public class Bchanchu02 : MonoBehaviour {
 	private float Speed = 6; //速度
+	private int pauses = 0;
 	public enum State{Walking,Damaged}; //状态
 	private float skill; //技能
 	private float minP = 0; //随机数最小
@@ -366,10 +367,12 @@ public class Bchanchu02 : MonoBehaviour {
 	/// and then unwind.
 	/// </summary>
 	IEnumerator speed() { //延迟
+		pauses++;
 		Speed += -6;
 		yield return new WaitForSeconds(1.0f);
 		Speed += 6;
-		state = State.Walking;
+		pauses--;
+		if (pauses==0) state = State.Walking;
 	}
 	
 	/// <summary>
@@ -377,6 +380,7 @@ public class Bchanchu02 : MonoBehaviour {
 	/// effects, and after another 0.5 seconds it restores speed and adds 10 health.
 	/// </summary>
 	IEnumerator lives() { //恢复血量
+		pauses++;
 		Speed += -6;
 		yield return new WaitForSeconds(0.5f);
 		Instantiate(fxskill,EffectAnchor.transform.position,Quaternion.identity);
@@ -384,7 +388,8 @@ public class Bchanchu02 : MonoBehaviour {
 		Instantiate(liveskill, transform.position, Quaternion.identity);
 		yield return new WaitForSeconds(0.5f);
 		Speed += 6;
-		state = State.Walking;
+		pauses--;
+		if (pauses==0) state = State.Walking;
 		live += 10;
 	}
 	void OnDestroy() {

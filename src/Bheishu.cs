@@ -9,6 +9,7 @@ using UnityEngine;
 public class Bheishu : MonoBehaviour
 {
     private float Speed = 6;
+    private int pauses = 0;
 
     private float speedModifier;
 
@@ -496,10 +497,12 @@ public class Bheishu : MonoBehaviour
     /// </summary>
     IEnumerator speed()
     {
+        pauses++;
         Speed += -6;
         yield return new WaitForSeconds(1.0f);
         Speed += 6;
-        state = State.Walking;
+        pauses--;
+        if (pauses==0) state = State.Walking;
     }
 
     /// <summary>

@@ -14,6 +14,7 @@ public class Blougu02 : MonoBehaviour {
 	/// this value, so every change needs its matching undo.
 	/// </summary>
 	private float Speed = 10f;
+	private int pauses = 0;
 	// Speed held back while a block pins Speed at 0, given back when the block is left.
 	float heldSpeed;
 	float maxP = 1f;
@@ -484,12 +485,14 @@ public class Blougu02 : MonoBehaviour {
 		/// out in the end.
 		/// </summary>
 		IEnumerator speed(){
+			pauses++;
 			Speed +=-10;
 			
 			yield return new WaitForSeconds(1);
 			Speed +=10;
 			AttackSound.Stop ();
-			state = State.Walking;
+			pauses--;
+			if (pauses==0) state = State.Walking;
 		}
 		
 		void OnDestroy () {

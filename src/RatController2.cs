@@ -11,6 +11,7 @@ public class RatController2 : MonoBehaviour
 	}
 
 	private float Speed = 7f;
+	private int pauses = 0;
 
 	private float speedModifier;
 
@@ -527,13 +528,15 @@ public class RatController2 : MonoBehaviour
 
 	private IEnumerator speed()
 	{
+		pauses++;
 		// The stun subtracts its amount and later adds back the same amount, so overlapping stuns
 		// and slow zones stack and then unwind to the base speed. Two stuns at once give 7 - 14 =
 		// -7, clamped to 0, and end at 7 again.
 		Speed += -7f;
 		yield return new WaitForSeconds(0.8f);
 		Speed += 7f;
-		state = State.Walking;
+		pauses--;
+		if (pauses==0) state = State.Walking;
 	}
 
 	/// <summary>

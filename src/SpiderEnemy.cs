@@ -11,6 +11,7 @@ public class SpiderEnemy : MonoBehaviour {
 
 	public Vector3 curDir;
 	float Speed=7;
+	int pauses = 0;
 	float currentSpeed;
 	float pauseOffset;
 
@@ -471,10 +472,12 @@ if (otherObject.tag == "FL") {
 	/// Update clamps to 0, and each coroutine gives back its own 7.
 	/// </summary>
 	IEnumerator speed(){
+		pauses++;
 		Speed +=-7;
 		 yield return new WaitForSeconds(1);
 		 Speed +=7;
-		 state=State.Walking;
+		 pauses--;
+		 if (pauses==0) state=State.Walking;
  }
 	/// <summary>
 	/// Counters are adjusted here rather than in the death branch, so they change whenever the

@@ -8,6 +8,7 @@ using System.Collections;
 public class SpiderEnemy2 : MonoBehaviour {
 
 	private float Speed = 9f;
+	private int pauses = 0;
 
 	public Vector3 curDir;
 
@@ -47,7 +48,7 @@ public class SpiderEnemy2 : MonoBehaviour {
 
 
 				// The Broken animations loop only while state stays Broken; the speed coroutine
-				// sets Walking again after one second.
+				// sets Walking again one second after the last hit.
 				if (state==State.Broken &&curDir ==Vector3.right) {
 			GetComponent <aniSprite>().PlayAnimation  (7,8,0,5,6,8,1);
 		}
@@ -403,13 +404,15 @@ public class SpiderEnemy2 : MonoBehaviour {
 	}
 	/// <summary>
 	/// Speed is changed by offsets rather than set, so speed buffs and slow zones active during the
-	/// pause survive it.
+	/// pause survive it. Overlapping pauses stack, and only the last to finish sets Walking again.
 	/// </summary>
 	IEnumerator speed(){
+		pauses++;
 		Speed+=-9f;
 		yield return new WaitForSeconds (1);
 		Speed+=9f;
-		state=State.Walking;
+		pauses--;
+		if (pauses==0) state=State.Walking;
 	}
 
 	void OnDestroy(){

@@ -12,6 +12,7 @@ public class WanderingBoss : MonoBehaviour {
 	}
 	
 	float Speed=10;
+	int pauses = 0;
 	float currentSpeed;
 	float pauseOffset;
 	float Speed2;
@@ -416,10 +417,12 @@ public class WanderingBoss : MonoBehaviour {
 	/// by the same amount. Overlapping stuns each undo their own 10, so the totals still cancel.
 	/// </summary>
 	IEnumerator speed(){
+		pauses++;
 		Speed+=-10;
 		yield return new WaitForSeconds(1f);
 		Speed+=10;
-		state=State.Walking;
+		pauses--;
+		if (pauses==0) state=State.Walking;
 		
 	}
 	
@@ -428,12 +431,14 @@ public class WanderingBoss : MonoBehaviour {
 	/// resumes with a permanent +5 bonus.
 	/// </summary>
 	IEnumerator speed2(){
+		pauses++;
 		Speed+=-10;
 		yield return new WaitForSeconds(0.5f);
 		Instantiate(bfspeed, effectAnchor.transform.position,  Quaternion.identity);
 		yield return new WaitForSeconds(0.5f);
 		Speed+=10;
-		state=State.Walking;
+		pauses--;
+		if (pauses==0) state=State.Walking;
 		Speed2=5;
 	}
 	
